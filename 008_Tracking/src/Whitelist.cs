@@ -1,0 +1,9 @@
+namespace Tracking
+{
+    public class Whitelist
+    {
+        public Whitelist()
+        {
+        }
+    }
+}
