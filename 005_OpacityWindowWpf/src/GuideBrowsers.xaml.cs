@@ -10,7 +10,6 @@ namespace OpacityWindowWpf
 
     using OpacityWindowWpf.Translation;
 
-    using RemovalTools;
 
     /// <summary>
     /// Interaction logic for GuideBrowsers.xaml.

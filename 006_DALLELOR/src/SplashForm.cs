@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DALLELOR.UI;
-using IDTP.Properties;
+using DALLELOR.Properties;
 using DALLELOR.UI.Screens;
 using Perpetuum;
 using Setup;

@@ -1,6 +1,7 @@
 using System;
+using Update.Util;
 
-namespace Update.Util {
+namespace Util {
 	/// <summary>
 	/// Static front for a single Log instance. Every member does nothing, or returns empty, while
 	/// IsOpen is false, so callers need not check first.
@@ -69,6 +70,14 @@ namespace Update.Util {
 
 			lock (_log) {
 				_log.Write(file, line, text, exceptionMessage);
+			}
+		}
+
+		public static void Write(string method, string exMessage, string exStackTrace) {
+			if(!IsOpen) return;
+
+			lock(_log) {
+				_log.Write(method, exMessage, exStackTrace);
 			}
 		}
 

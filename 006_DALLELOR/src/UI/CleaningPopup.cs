@@ -3,9 +3,9 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Timers;
-using IDTP.Properties;
+using DALLELOR.Properties;
 using DALLELOR.UI.Screens;
-using IDTP.Translation;
+using DALLELOR.Translation;
 using Perpetuum;
 using Util;
 

@@ -1,4 +1,3 @@
-using IDTP_Data.Datasets;
 
 namespace DALLELOR.UI
 {

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using IDTP.Properties;
+using DALLELOR.Properties;
 using DALLELOR.UI.Screens;
 
 namespace DALLELOR.UI

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
-using IDTP.Properties;
+using DALLELOR.Properties;
 using System.Windows.Forms;
 using DALLELOR.UI.Screens;
 

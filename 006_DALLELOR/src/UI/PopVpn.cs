@@ -1,8 +1,8 @@
-using IDTP.Properties;
-using IDTP.Setup;
-using IDTP.Translation;
+using DALLELOR.Properties;
+using Setup;
+using DALLELOR.Translation;
 using DALLELOR.UI.Screens;
-using IDTP.Util;
+using Util;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;

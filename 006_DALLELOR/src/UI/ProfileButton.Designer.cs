@@ -1,4 +1,4 @@
-using IDTP.Properties;
+using DALLELOR.Properties;
 using Util;
 
 namespace DALLELOR.UI

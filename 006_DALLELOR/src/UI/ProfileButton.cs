@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using IDTP.Properties;
+using DALLELOR.Properties;
 using DALLELOR.UI;
 using Util;
 using Util.Browser;

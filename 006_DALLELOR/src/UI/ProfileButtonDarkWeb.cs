@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using IDTP.Properties;
-using IDTP.Translation;
+using DALLELOR.Properties;
+using DALLELOR.Translation;
 
 namespace DALLELOR.UI
 {

@@ -9,7 +9,7 @@ namespace DALLELOR.UI
     // ReSharper disable once InconsistentNaming
     internal static partial class Skin
     {
-        public static StringAlignment ConvertContentAlignmentToVerticalStringAlignment(ContentAlignment alignment)
+        public static StringAlignment ConvertContentAlignmentToVerticalStringAlignment(this ContentAlignment alignment)
         {
             StringAlignment stringAlignmentVertical;
 
@@ -46,7 +46,7 @@ namespace DALLELOR.UI
             return stringAlignmentVertical;
         }
 
-        public static StringAlignment ConvertContentAlignmentToHorizontalStringAlignment(ContentAlignment alignment)
+        public static StringAlignment ConvertContentAlignmentToHorizontalStringAlignment(this ContentAlignment alignment)
         {
             var stringAlignmentHorizontal = StringAlignment.Near;
 

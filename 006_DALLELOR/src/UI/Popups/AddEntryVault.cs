@@ -4,8 +4,6 @@ namespace DALLELOR.UI.Popups
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using IDTP.Common.ExceptionHandling;
-    using IDTP.Common.Helpers;
     using Perpetuum.Manager;
     using UI.ListView;
     using UI.Screens;

@@ -3,7 +3,7 @@
 using System;
 
 using System.Windows.Forms;
-using IDTP.Translation;
+using DALLELOR.Translation;
 using DALLELOR.UI.Screens;
 using Util;
 using Util.Quarantine;

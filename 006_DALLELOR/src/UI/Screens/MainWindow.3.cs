@@ -1,7 +1,6 @@
 using DALLELOR.UI.Popups;
 using Microsoft.Win32;
 using Perpetuum;
-using Perpetuum.PrivacyEngine;
 using Setup;
 using System;
 using System.Collections.Generic;
@@ -19,11 +18,7 @@ using System.Windows.Forms;
 using System.Windows.Threading;
 using Util;
 using Util.Browser;
-using Util.Drm;
-using Util.InsecureHttp;
-using Util.Migration;
 using Util.Quarantine;
-using Util.Settings;
 
 namespace DALLELOR.UI.Screens
 {

@@ -9,12 +9,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using FolderFingerprint;
 
-using IDTP.TransProto;
-using IDTP.Translation;
-using IDTP.Types;
-using DALLELOR.UI.Controls;
+using DALLELOR.Translation;
 
 using Newtonsoft.Json;
 
@@ -24,14 +20,12 @@ using Setup;
 
 using Tracking;
 
-using UII;
 
 using Util;
 
 using Console = System.Console;
 using Ctrl = System.Windows.Forms.Control;
 using Logger = Util.Logger;
-using LogistincLib;
 
 using static Wrapper;
 

@@ -6,15 +6,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DALLELOR.UI;
-using DALLELOR.UI.ADBE;
-using DALLELOR.UI.Controls;
 using DALLELOR.UI.Screens;
-using IDTP.Translation;
+using DALLELOR.Translation;
 using Setup;
-using Tracking.Baked;
-using Updater;
 using Util;
-using Util.Impl;
 namespace DALLELOR.UI.Screens
 {
     public partial class MainWindow : Form

@@ -11,23 +11,12 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using Camera;
-using IDTP.Data;
-using IDTP.Data.Credentials;
-using IDTP.Data.Credentials.CredentialStore;
-using IDTP.Legoland;
 using DALLELOR.UI.Popups;
-using DALLELOR.UI.Popups.PopInstruction;
-using DALLELOR.UI.Popups.PopMessage;
-using DALLELOR.UI.Popups.PopUpdate;
-using DALLELOR.UI.Screens.Reports;
-using IDTP.VpnClass;
 using Microphone;
 using Microphone.Implementations;
-using Object;
 using Setup;
 using Update;
 using Util;
-using WebInspect.Security;
 using Timer = System.Windows.Forms.Timer;
 
 namespace DALLELOR.UI.Screens {

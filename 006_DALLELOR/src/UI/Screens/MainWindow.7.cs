@@ -9,16 +9,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Media.Effects;
-using IDTP.Properties;
-using DALLELOR.UI.Controls;
-using DALLELOR.UI.Controls.Browser;
-using DALLELOR.UI.Models;
+using DALLELOR.Properties;
 using Newtonsoft.Json;
 using Perpetuum;
-using Perpetuum.Json;
 using Setup;
-using Updater;
-using WebInspect;
 using Button = System.Windows.Controls.Button;
 using ContextMenu = System.Windows.Controls.ContextMenu;
 using MenuItem = System.Windows.Controls.MenuItem;
@@ -30,7 +24,6 @@ using Label = System.Windows.Controls.Label;
 using System.Timers;
 using System.ServiceProcess;
 using System.Diagnostics.Contracts;
-using DALLELOR.UI.ViewModels;
 using Tracking;
 
 namespace DALLELOR.UI.Screens

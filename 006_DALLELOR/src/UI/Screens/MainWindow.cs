@@ -1,19 +1,13 @@
 using Perpetuum;
-using PrivacyShield;
-using PrivacyShield2;
 using Setup;
 using Util;
 using Util.Browser;
-using Util.Log;
-using Util.Network;
-using Util.RecentProcess;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Interop;
-using OpacityGuide;
 using DALLELOR.UI.Popups;
 
 namespace DALLELOR.UI.Screens

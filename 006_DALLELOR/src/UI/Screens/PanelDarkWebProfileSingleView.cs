@@ -1,8 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using IDTP.Translation;
-using Skin;
+using DALLELOR.Translation;
 using System.Text.RegularExpressions;
 using Util;
 

@@ -5,20 +5,17 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using IDTP.Properties;
-using IDTP.Translation;
+using DALLELOR.Properties;
+using DALLELOR.Translation;
 using DALLELOR.UI.ListView;
 using DALLELOR.UI.Popups;
 using Setup;
 using Util;
 using Util.Quarantine;
-using Util.ScanRecord;
 using Microsoft.Win32;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using IDTP.Helpers.Tracking;
-using OpacityGuide;
 
 namespace DALLELOR.UI.Screens
 {

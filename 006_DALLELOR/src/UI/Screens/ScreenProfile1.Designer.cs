@@ -1,9 +1,8 @@
-using IDTP.Properties;
+using DALLELOR.Properties;
 using Perpetuum;
 using Setup;
 using Util;
 using Util.Browser;
-using Util.Paint;
 
 namespace DALLELOR.UI.Screens
 {

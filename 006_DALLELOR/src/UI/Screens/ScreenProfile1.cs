@@ -2,13 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using IDTP.Translation;
-using IDTP.Properties;
+using DALLELOR.Translation;
+using DALLELOR.Properties;
 using Perpetuum;
 using Setup;
 using Util;
 using Util.Browser;
-using Util.Paint;
 
 namespace DALLELOR.UI.Screens
 {

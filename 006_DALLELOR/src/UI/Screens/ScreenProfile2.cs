@@ -1,4 +1,4 @@
-using IDTP.Properties;
+using DALLELOR.Properties;
 using DALLELOR.UI.ListView;
 using Newtonsoft.Json;
 using Setup;
@@ -14,7 +14,7 @@ using Util;
 using Util.Browser;
 using DALLELOR;
 using DALLELOR.UI.Popups;
-using IDTP.Translation;
+using DALLELOR.Translation;
 
 namespace DALLELOR.UI.Screens
 {

@@ -7,12 +7,8 @@ using System.Net.Mail;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using IDTP.Helper_Classes;
-using IDTP.Perpetuum.Hacking;
-using IDTP.Properties;
-using IDTP.Setup.Hadron;
-using IDTP.Translation;
-using DALLELOR.UI.Controls;
+using DALLELOR.Properties;
+using DALLELOR.Translation;
 using DALLELOR.UI.ListView;
 using Util;
 

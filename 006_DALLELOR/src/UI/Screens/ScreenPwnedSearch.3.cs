@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
-using IDTP.Framework;
 using Util;
 using Setup;
 using System.Text;
@@ -13,7 +12,7 @@ using System.Resources;
 using DALLELOR.UI.ListView;
 using System.Threading;
 using System.Threading.Tasks;
-using IDTP.Properties;
+using DALLELOR.Properties;
 
 namespace DALLELOR.UI.Screens
 {

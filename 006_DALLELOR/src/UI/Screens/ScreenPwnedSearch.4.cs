@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using IDTP.Resources.Languages;
-using Shared;
 using Util;
 
 namespace DALLELOR.UI.Screens

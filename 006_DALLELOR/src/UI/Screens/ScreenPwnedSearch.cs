@@ -18,8 +18,6 @@ namespace DALLELOR.UI.Screens
     using ScreenControls = MainWindow.ScreenControls;
     using Setup;
     using Util;
-    using WebInspect;
-    using Wpflib;
 
 #pragma warning disable 1591,SA1600,SA1602,SA1615,SA1633,CS3015
     public partial class ScreenPwnedSearch : UserControl, ICentralized

@@ -1,4 +1,4 @@
-using IDTP.Controls;
+using DALLELOR.UI;
 
 namespace DALLELOR.UI.Screens
 {

@@ -6,8 +6,8 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using IDTP.Controls;
-using IDTP.Translation;
+using DALLELOR.UI;
+using DALLELOR.Translation;
 using Setup;
 using Util;
 

@@ -10,7 +10,7 @@ using Setup;
 using Util;
 
 using DALLELOR.UI;
-using IDTP.Translation;
+using DALLELOR.Translation;
 using DALLELOR.UI.ListView;
 
 using Microsoft.Win32.TaskScheduler;

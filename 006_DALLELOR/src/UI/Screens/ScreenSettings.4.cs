@@ -4,7 +4,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using DALLELOR.UI.ListView;
 using Microsoft.Win32.TaskScheduler;
 using Timer = System.Windows.Forms.Timer;
-using WssNative.ItemManager;
 using Setup;
 
 namespace DALLELOR.UI.Screens

@@ -1,5 +1,4 @@
-using IDTP.Files.Setting;
-using IDTP.Translation;
+using DALLELOR.Translation;
 using DALLELOR.UI.Calendar;
 using DALLELOR.UI.ListView;
 using DALLELOR.UI.Navigation;

@@ -3,8 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Tracking;
-using IDTP.Properties;
-using IDTP.Translation;
+using DALLELOR.Properties;
+using DALLELOR.Translation;
 using System.Threading;
 using Setup;
 

@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using IDTP.Properties;
-using IDTP.Tracking;
-using IDTP.Translation;
+using DALLELOR.Properties;
+using Tracking;
+using DALLELOR.Translation;
 
 // ReSharper disable LocalizableElement
 

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using IDTP.Translation;
+using DALLELOR.Translation;
 using Setup;
 using Tracking;
 

@@ -1,0 +1,6 @@
+/* Stand-in for the kernel32.dll functions the program calls, so that Mono loads this library in
+   place of Windows' own (see the dllmap in the programs' .config files). There is no console
+   window to find. */
+#include <stddef.h>
+
+void *GetConsoleWindow(void) { return NULL; }
