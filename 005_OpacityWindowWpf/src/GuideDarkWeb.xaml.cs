@@ -97,6 +97,10 @@ namespace OpacityWindowWpf
             NextClicked?.Invoke(1);
         }
 
+        public void ForwardedObjectState(object state)
+        {
+        }
+
         private void ImageClose_MouseDown(object sender, MouseButtonEventArgs e)
         {
             HideClicked?.Invoke();

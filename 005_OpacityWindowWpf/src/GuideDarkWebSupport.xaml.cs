@@ -86,6 +86,10 @@ namespace OpacityWindowWpf
             BackClicked?.Invoke(-1);
         }
 
+        public void ForwardedObjectState(object state)
+        {
+        }
+
         private void ImageClose_MouseDown(object sender, MouseButtonEventArgs e)
         {
             HideClicked?.Invoke();

@@ -196,6 +196,15 @@ namespace OpacityWindowWpf.Translation {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Review the list of login credentials found..
+        /// </summary>
+        internal static string UserGuide_SetScreenContent_ReviewTheListOfLoginCredentialsFound {
+            get {
+                return ResourceManager.GetString("UserGuide_SetScreenContent_ReviewTheListOfLoginCredentialsFound", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Scan your email addresses and passwords to see if they have been exposed in a reported data breach..
         /// </summary>
         internal static string UserGuide_SetScreenContent_Scan_your_email_addresses_and_passwords_to_see_if_they_have_been_exposed_in_a_reported_data_breach_ {

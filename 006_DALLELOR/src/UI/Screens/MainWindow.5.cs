@@ -189,7 +189,7 @@ namespace DALLELOR.UI.Screens
                     break;
 
                 case "contextmenu":
-                    if ((CurrentVisibleGuidePanel == GuidePanelType.None)
+                    if ((CurrentVisibleGuidePanel == GuideVisiblePanel.None)
                     && (ScanState != ScanStates.Initial)
                     && (ScanState != ScanStates.InProgress)
                     )

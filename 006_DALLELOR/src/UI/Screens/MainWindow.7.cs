@@ -39,7 +39,6 @@ namespace DALLELOR.UI.Screens
         /// Inside MainWindow, the name Action refers to this delegate, not System.Action.
         /// </summary>
         public delegate void Action();
-        public delegate void GuidePanelVisibilityStateChangedEventHandler(GuideVisiblePanel visiblePanel);
 
         public enum GuideVisiblePanel
         {

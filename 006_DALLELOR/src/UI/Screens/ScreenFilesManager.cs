@@ -1483,7 +1483,7 @@ namespace DALLELOR.UI.Screens
 		{
 			#region Guide
 
-			if (Main.CurrentVisibleGuidePanel == MainWindow.GuideVisiblePanel.GuidePanelLoginsVault2Nd)
+			if (Main.CurrentVisibleGuidePanel == MainWindow.GuideVisiblePanel.GuidePanelDocumentsVault2Nd)
 				return;
 
 			#endregion

@@ -264,8 +264,8 @@ namespace DALLELOR.UI.Screens
         {
             if (this.Main == null)
                 return;
-            // Deleting is ignored while the second support guide panel is shown.
-            if (Main.CurrentVisibleGuidePanel == MainWindow.GuideVisiblePanel.GuidePanelProfileSupport2Nd)
+            // Deleting is ignored while the guide page over the delete button is shown.
+            if (Main.CurrentVisibleGuidePanel == MainWindow.GuideVisiblePanel.GuidePanelProfile3Rd)
                 return;
             // Only an unregistered user whose trial has not expired sees the offer first.
             if ((!this.Main.IsTrialExpired && !LocalSettings.Regged))
