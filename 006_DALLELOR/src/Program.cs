@@ -736,9 +736,12 @@ namespace DALLELOR
             try
             {
                 var subkey = $"SOFTWARE\\{LabelSetup.LabelNameNoSpace}Validity";
-                // DeleteSubKey throws if the key is missing or has subkeys; either case is logged
-                // and gives false.
-                Microsoft.Win32.Registry.CurrentUser.DeleteSubKey(subkey);
+                // Only the Password value goes: the same key holds the trial data and the browser
+                // flags. A missing key is logged and gives false.
+                using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(subkey, true))
+                {
+                    key.DeleteValue("Password");
+                }
                 Logger.Write("Removed Password key from Registry, Missing Data File");
                 return true;
             }

@@ -20,7 +20,7 @@ namespace DALLELOR
         int _offsetFromRight;
         ToolTip _tooltip;
 
-        private MainWindow Main         { get; set; }
+        protected MainWindow Main       { get; set; }
         Point EndPointLocation { get; set; }
         /// <summary>
         /// When true, closing the popup by button or timeout also closes the main window.
@@ -86,7 +86,7 @@ namespace DALLELOR
             this.SetSkin();
         }
 
-        private void UpdateGui()
+        protected virtual void UpdateGui()
         {
             List<Login> logins = new List<Login>();
 
@@ -95,9 +95,9 @@ namespace DALLELOR
             logins.AddRange(Main.Engine.IeUserPassScanner.Logins);
             logins.AddRange(Main.Engine.EdgiumUserPassScanner.Logins);
             
-            // OrderBy is ascending and stable, so the oldest logins come first and ties keep the
-            // Chrome, Firefox, IE, Edgium scanner order.
-            var sortedByDate = logins.OrderBy(d => d.DateTimeCreated).ToList();
+            // Newest first; the sort is stable, so ties keep the Chrome, Firefox, IE, Edgium
+            // scanner order.
+            var sortedByDate = logins.OrderByDescending(d => d.DateTimeCreated).ToList();
 
             this.list.BeginUpdate();
             this.list.Items.Clear();
@@ -122,7 +122,7 @@ namespace DALLELOR
             list.Invalidate();
         }
 
-        bool AddItemToList(Login login, bool skipCheckDuplicate = false)
+        protected bool AddItemToList(Login login, bool skipCheckDuplicate = false)
         {
             // This is a linear scan using Login.Equals. A duplicate returns false and adds no row.
             if (!skipCheckDuplicate)
@@ -188,7 +188,7 @@ namespace DALLELOR
             return true;
         }
 
-        void SetText()
+        protected virtual void SetText()
         {
             btnViewAll.Text = Strings.PopUpPassword_SetText_ViewAll;
             lbInfoText.Text = Strings.PopUpPassword_SetText_YourUserNameAndPasswordCanBeEasily;
@@ -293,7 +293,7 @@ namespace DALLELOR
             }
         }
 
-        void SetVisible(bool visible)
+        protected void SetVisible(bool visible)
         {
             // Ispod desnog ugla prozora ekrana, visina taskbara i visina prozora su dodate da se animacije ne vide
             this.DesktopLocation = new Point(Screen.PrimaryScreen.Bounds.Width + this.Width + 10, Screen.PrimaryScreen.Bounds.Height + TaskbarHeight + this.Height + 10); 
@@ -318,7 +318,7 @@ namespace DALLELOR
             }      
         }
 
-        void btnViewAll_Click(object sender, EventArgs e)
+        protected virtual void btnViewAll_Click(object sender, EventArgs e)
         {
             this.SetVisible(false);
 
@@ -330,7 +330,7 @@ namespace DALLELOR
             }
         }
 
-        private void chkDontShowPopup_CheckedChanged(object sender, EventArgs e)
+        protected virtual void chkDontShowPopup_CheckedChanged(object sender, EventArgs e)
         {
             // The checkbox stores the inverse of the setting.
             LocalSettings.RecentLoginsPopupEnabled = !chkDontShowPopup.Checked;
@@ -723,10 +723,10 @@ namespace DALLELOR
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.PictureBox pbLogoPnlExpired;
         private DALLELOR.UI.ImageButton btnViewAll;
-        private DALLELOR.UI.CustomCheckBoxWithRedAsteriks chkDontShowPopup;
-        private System.Windows.Forms.Label lbHeadLine;
+        protected DALLELOR.UI.CustomCheckBoxWithRedAsteriks chkDontShowPopup;
+        protected System.Windows.Forms.Label lbHeadLine;
         private System.Windows.Forms.ImageList imageList;
-        private DALLELOR.UI.ListView.GlacialList list;
+        protected DALLELOR.UI.ListView.GlacialList list;
         private System.Windows.Forms.Label lbInfoText;
         private System.ComponentModel.BackgroundWorker bgToster;
         private System.Windows.Forms.Timer timer;

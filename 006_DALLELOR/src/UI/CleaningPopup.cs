@@ -194,7 +194,7 @@ namespace DALLELOR.UI
             // both modes whenever a login scanner finished.
             if (_anyUserPassCleaned)
             {
-                Main.PasswordMonitor.Reset();
+                Main.PasswordMonitor?.Reset();
             }
 
             // Encrypt mode closes at once and never shows the success screen or starts the close

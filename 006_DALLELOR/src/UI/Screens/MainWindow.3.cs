@@ -41,6 +41,7 @@ namespace DALLELOR.UI.Screens
                 // No password
                 switch (logonOptions)
                 {
+                    case LogonOptions.credentials:
                     case LogonOptions.WindowsUsername:
                         //  Open the Data Base using the user name and password
                         user = new WindowsLogonUser();
@@ -71,6 +72,7 @@ namespace DALLELOR.UI.Screens
             {
                 switch (logonOptions)
                 {
+                    case LogonOptions.credentials:
                     case LogonOptions.WindowsUsername:
                         //  Open the Data Base using the user name and password
                         PasswordManager.Open(user.SharedSecret, true);
