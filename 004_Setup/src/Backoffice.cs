@@ -56,9 +56,18 @@ namespace Setup
 
         private void SaveConfigParams(object callback)
         {
+            var saved = _lConfig;
             string result = Request(false, PostData) ?? DefaultConfigString();
 
-            _lConfig = JsonConvert.DeserializeObject<LabelConfig>(result);
+            try
+            {
+                _lConfig = JsonConvert.DeserializeObject<LabelConfig>(result);
+            }
+            catch (JsonException ex)
+            {
+                Logger.Write("RemoteConfig: not a label configuration", ex.Message);
+                result = DefaultConfigString();
+            }
 
             var id4Mark = LabelSetup.GetCustom1Key().GetValueOrDefault();
 
@@ -68,6 +77,8 @@ namespace Setup
                 _lConfig.NeedsRenewal = false;
                 _lConfig.TrialEnabled = false;
                 _lConfig.TrialWillLastDays = 0;
+                // Without an answer the callback gets the configuration saved last time.
+                (callback as Action<LabelConfig>)?.Invoke(saved);
                 return;
             }
 

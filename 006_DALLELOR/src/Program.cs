@@ -307,7 +307,7 @@ namespace DALLELOR
                             {
                                 var messageBoxAuthorization = new MessageDialogOk(
                                     "This utility requires elevated privileges to run correctly.",
-                                    LabelSetup.LabelName + " " + "UAC Authorization Required");
+                                    LabelSetup.LabelName + " " + "UAC Authorization Required", 0);
                                 messageBoxAuthorization.ShowDialog();
                                 return;
                             }
@@ -600,9 +600,8 @@ namespace DALLELOR
         }
         private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
-            // ExceptionObject can be something other than an Exception, in which case the cast
-            // throws inside this handler.
-            var ex = (Exception)e?.ExceptionObject;
+            // ExceptionObject can be something other than an Exception; then ex is null.
+            var ex = e?.ExceptionObject as Exception;
             Logger.Write(ex?.Message, ex?.StackTrace);
             Logger.Write(" IsTerminating: " + e.IsTerminating);
             new CrashReporter(ex);
@@ -736,9 +735,9 @@ namespace DALLELOR
             try
             {
                 var subkey = $"SOFTWARE\\{LabelSetup.LabelNameNoSpace}Validity";
-                // DeleteSubKey throws if the key is missing or has subkeys; either case is logged
-                // and gives false.
-                Microsoft.Win32.Registry.CurrentUser.DeleteSubKey(subkey);
+                // Only the password goes: the key also holds the trial's data. A missing key or
+                // value throws, which is logged and gives false.
+                Microsoft.Win32.Registry.CurrentUser.OpenSubKey(subkey, true).DeleteValue("Password");
                 Logger.Write("Removed Password key from Registry, Missing Data File");
                 return true;
             }

@@ -38,7 +38,7 @@ namespace DALLELOR.UI
         {
             //Fix the taskbar icon and window icon
             InitializeComponent();
-            this.Icon = Properties.icon;
+            this.Icon = Properties.Resources.icon;
             //Fix Text
             buttonSend.Text = Translation.Strings.CrashReporter_InitializeComponent_Close;
             lMessage.Text = Translation.Strings.CrashReporter_InitializeComponent_;
@@ -115,7 +115,7 @@ namespace DALLELOR.UI
             /// Trace Messages     
             sbGeneralData.AppendLine();
             sbGeneralData.AppendLine("StackTrace:");
-            sbGeneralData.AppendLine(e.StackTrace);
+            sbGeneralData.AppendLine(e?.StackTrace);
             
             _textToSend = sbGeneralData.ToString();
             // The text box is hidden, so the report is kept here but not shown to the user.

@@ -9,7 +9,7 @@ using DALLELOR.UI.Screens;
 using Setup;
 using Util;
 using Button = System.Windows.Forms.Button;
-using Cursors = Setup.Cursors;
+using Cursors = System.Windows.Forms.Cursors;
 using Label = System.Windows.Forms.Label;
 
 namespace DALLELOR.UI
@@ -89,8 +89,7 @@ namespace DALLELOR.UI
 			TopMost = true;
 			transparentTableLayoutPanel1.Visible = false;
 
-			// The banner is always set to failure. Success and any status not listed leave
-			// lMessage unchanged.
+			// The banner is always set to failure; Success (Ok) means the activation failed.
 			SetText(status, expiration);
 
 			if (closeTimer != null)
@@ -114,6 +113,8 @@ namespace DALLELOR.UI
 			switch (status)
 			{
 				case KeyStatusEnum.Success:
+					// The key passed the check; the activation after it failed.
+					lMessage.Text = Strings.RegFailed_Rergistration_failed;
 					break;
 				case KeyStatusEnum.InvalidLicense:
 				case KeyStatusEnum.BadRequest:
@@ -128,6 +129,7 @@ namespace DALLELOR.UI
 				case KeyStatusEnum.Expired:
 					lMessage.Text = Strings.LicenseHasExpired;
 					break;
+				case KeyStatusEnum.MalformedKey:
 				case KeyStatusEnum.WrongChecksum:
 					lMessage.Text = Strings.WrongLicenseKey;
 					break;
