@@ -1,7 +1,8 @@
 // Stand-in for the back office (label configuration, user details), the licence server and the
 // crash-report receiver. The label configuration is labelconfig.json: what a new installation
-// gets. The licence server refuses every key. Crash reports are kept in memory; GET bugreport
-// gives the last one's form fields.
+// gets, unless a test puts another text in through backoffice/labelconfig (an empty one goes
+// back to the file). The licence server refuses every key. Crash reports are kept in memory;
+// GET bugreport gives the last one's form fields.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,10 +15,12 @@ namespace StubServer
     {
         private const string LabelId = "10007";
         private readonly List<Dictionary<string, string>> _reports = new List<Dictionary<string, string>>();
+        private static string _served;
 
         public void Register(IDictionary<string, Func<Call, Reply>> routes)
         {
             routes["backoffice"] = Backoffice;
+            routes["backoffice/labelconfig"] = call => Reply.Text((_served = string.IsNullOrEmpty(call.Body) ? null : call.Body) ?? "");
             routes["license"] = License;
             routes["bugreport"] = BugReport;
         }
@@ -27,6 +30,7 @@ namespace StubServer
             if (call.Form["labelid"] != LabelId) return BadRequest("unknown label");
             if (call.Form["labelconfiguration"] == "1")
             {
+                if (_served != null) return new Reply { Body = _served };
                 using (var data = typeof(BackofficeRoutes).Assembly.GetManifestResourceStream("StubServer.labelconfig.json"))
                 using (var reader = new StreamReader(data))
                 {

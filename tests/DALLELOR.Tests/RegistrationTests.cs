@@ -74,6 +74,27 @@ namespace DALLELOR.Tests
         }
 
         [Fact]
+        public void WithoutAConfigurationTheCallbackGetsTheSavedOne()
+        {
+            Helper.SaveConfigParams(new LabelConfig { TrialEnabled = true, TrialWillLastDays = 3 });
+            var fetched = new List<LabelConfig>();
+            new WebClient().UploadString(StubServerFixture.Url("backoffice/labelconfig"), "<html>busy</html>");
+            try
+            {
+                using (var received = new SemaphoreSlim(0))
+                {
+                    new Backoffice(null).RemoteConfig(c => { fetched.Add(c); received.Release(); });
+                    Assert.True(received.Wait(30000));
+                }
+                Assert.Equal(3, fetched[0].TrialWillLastDays);
+            }
+            finally
+            {
+                new WebClient().UploadString(StubServerFixture.Url("backoffice/labelconfig"), "");
+            }
+        }
+
+        [Fact]
         public void LinksCarryTheInstallersQuery()
         {
             Helper.SetProgramValue("CommandLineArguments", "?aff=5&src=x");
