@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Newtonsoft.Json.Linq;
 
 namespace StubServer
 {
@@ -20,7 +19,11 @@ namespace StubServer
         public void Register(IDictionary<string, Func<Call, Reply>> routes)
         {
             routes["backoffice"] = Backoffice;
-            routes["backoffice/labelconfig"] = call => Reply.Text((_served = string.IsNullOrEmpty(call.Body) ? null : call.Body) ?? "");
+            routes["backoffice/labelconfig"] = call =>
+            {
+                _served = string.IsNullOrEmpty(call.Body) ? null : call.Body;
+                return Reply.Text("ok");
+            };
             routes["license"] = License;
             routes["bugreport"] = BugReport;
         }
