@@ -307,7 +307,7 @@ namespace DALLELOR
                             {
                                 var messageBoxAuthorization = new MessageDialogOk(
                                     "This utility requires elevated privileges to run correctly.",
-                                    LabelSetup.LabelName + " " + "UAC Authorization Required");
+                                    LabelSetup.LabelName + " " + "UAC Authorization Required", 0);
                                 messageBoxAuthorization.ShowDialog();
                                 return;
                             }
@@ -600,9 +600,8 @@ namespace DALLELOR
         }
         private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
-            // ExceptionObject can be something other than an Exception, in which case the cast
-            // throws inside this handler.
-            var ex = (Exception)e?.ExceptionObject;
+            // ExceptionObject can be something other than an Exception; then ex is null.
+            var ex = e?.ExceptionObject as Exception;
             Logger.Write(ex?.Message, ex?.StackTrace);
             Logger.Write(" IsTerminating: " + e.IsTerminating);
             new CrashReporter(ex);
@@ -736,12 +735,9 @@ namespace DALLELOR
             try
             {
                 var subkey = $"SOFTWARE\\{LabelSetup.LabelNameNoSpace}Validity";
-                // Only the Password value goes: the same key holds the trial data and the browser
-                // flags. A missing key is logged and gives false.
-                using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(subkey, true))
-                {
-                    key.DeleteValue("Password");
-                }
+                // Only the password goes: the key also holds the trial's data. A missing key or
+                // value throws, which is logged and gives false.
+                Microsoft.Win32.Registry.CurrentUser.OpenSubKey(subkey, true).DeleteValue("Password");
                 Logger.Write("Removed Password key from Registry, Missing Data File");
                 return true;
             }
