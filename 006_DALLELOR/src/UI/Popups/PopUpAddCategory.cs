@@ -35,13 +35,9 @@ namespace DALLELOR.UI.Popups
             Owner = Main = owner;
             StartPosition = FormStartPosition.CenterParent;
 
-            Window.CenterParentLoc(owner, this);
+            Location = Window.CenterParentLoc(owner, this);
 
             txtName.Multiline = txtName.AutoSize = false;
-
-            // VisibleChanged fires on both show and hide, so the name box is emptied each time and
-            // a reopened dialog starts blank.
-            VisibleChanged += PopUpAddCategory_VisibleChanged;
 
             SetSkin();
             SetText();
@@ -130,6 +126,8 @@ namespace DALLELOR.UI.Popups
                 btnOk_Click(null, null);
         }
 
+        // VisibleChanged fires on both show and hide, so the name box is emptied each time and
+        // a reopened dialog starts blank.
         void PopUpAddCategory_VisibleChanged(object sender, EventArgs e)
         {
             txtName.Clear();

@@ -189,14 +189,14 @@ namespace DALLELOR.UI.Screens
                     break;
 
                 case "contextmenu":
-                    if ((CurrentVisibleGuidePanel == GuidePanelType.None)
+                    if ((CurrentVisibleGuidePanel == GuideVisiblePanel.None)
                     && (ScanState != ScanStates.Initial)
                     && (ScanState != ScanStates.InProgress)
                     )
                     {
-                        // Prompting is suppressed when the window is neither in the tray nor in
+                        // The window is dimmed under the prompt only when it is in the tray or in
                         // the taskbar.
-                        if (ShowEnterMasterPrompt(LogonOptions.Export, suppress: !IsMinimizedToTray && !ShowInTaskbar))
+                        if (ShowEnterMasterPrompt(LogonOptions.Export, IsMinimizedToTray || ShowInTaskbar))
                         {
                             ShowScreen(ScreenControls.FilesManager);
                             scrFilesManager.StartImportProgress();

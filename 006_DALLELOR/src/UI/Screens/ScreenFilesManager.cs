@@ -13,6 +13,8 @@ using Setup;
 using Util;
 using Util.Quarantine;
 using Microsoft.Win32;
+using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
+using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -1483,7 +1485,7 @@ namespace DALLELOR.UI.Screens
 		{
 			#region Guide
 
-			if (Main.CurrentVisibleGuidePanel == MainWindow.GuideVisiblePanel.GuidePanelLoginsVault2Nd)
+			if (Main.CurrentVisibleGuidePanel == MainWindow.GuideVisiblePanel.GuidePanelDocumentsVault2Nd)
 				return;
 
 			#endregion

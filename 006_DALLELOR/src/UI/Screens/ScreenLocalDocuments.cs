@@ -14,6 +14,7 @@ using DALLELOR.UI.ListView;
 using Perpetuum;
 using Setup;
 using Util;
+using Quarantine = Util.Quarantine;
 
 namespace DALLELOR.UI.Screens
 {

@@ -50,7 +50,7 @@ namespace Util.CryptoTools
             }
         }
 
-        private static Aes CreateAes()
+        internal static Aes CreateAes()
         {
             var aes = Aes.Create();
             using (var derive = new Rfc2898DeriveBytes(SharedSecret, Salt, 1000))
