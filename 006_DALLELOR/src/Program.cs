@@ -495,7 +495,7 @@ namespace DALLELOR
                     // device tool with "true"; errors are swallowed and give false.
                     if (e.Contains("restorestate"))
                     {
-                        Microphone.SetMicStateTo(false);
+                        Microphone.Microphone.SetMicStateTo(false);
 
                         var _mic = new Mic();
                         _mic.SetMicStateTo(false);

@@ -3,3 +3,12 @@
 #include <stddef.h>
 
 int ShowWindow(void *hWnd, int nCmdShow) { return 0; }
+
+/* Device-change notifications: registering gives a handle; no device message is ever sent. */
+void *RegisterDeviceNotificationW(void *recipient, void *filter, unsigned flags) { return (void *)1; }
+int UnregisterDeviceNotification(void *handle) { return 1; }
+
+/* There is no Windows session to end: the request is accepted and nothing happens. */
+int ExitWindowsEx(unsigned flags, unsigned reason) { return 1; }
+
+void *FindWindowW(const void *className, const void *windowName) { return NULL; }

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 using Camera;
 using DALLELOR.UI.Popups;
 using Microphone;
-using Microphone.Implementations;
+using NAudio.CoreAudioApi;
 using Setup;
 using Update;
 using Util;
@@ -266,7 +266,7 @@ namespace DALLELOR.UI.Screens {
 		{
 			try
 			{
-				Logger.Write("_mic_OnVolumeNotification: LocalSettings.MicrophoneBlocked:", LocalSettings.MicrophoneBlocked);
+				Logger.Write("_mic_OnVolumeNotification: LocalSettings.MicrophoneBlocked:" + LocalSettings.MicrophoneBlocked);
 				var areAllMicsMuted = _mic.AreAllMicsMuted();
 				Logger.Write("_mic_OnVolumeNotification: areAllMicsMuted:"+ areAllMicsMuted);
 			}
@@ -419,6 +419,7 @@ namespace DALLELOR.UI.Screens {
 
 		internal void UpdateHardwareButtons()
 		{
+			SerializeStatic.Load(typeof(SettingsDevice));
 			MicrophoneHardwareDetection();
 			CameraScanForHardwareChanges();
 		}
