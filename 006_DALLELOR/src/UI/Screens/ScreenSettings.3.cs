@@ -105,11 +105,12 @@ namespace DALLELOR.UI.Screens
         {
             try
             {
-                // Reversed so the newest entries appear first. Only lines with exactly two
-                // '|'-separated fields are shown; anything else is skipped.
-                foreach (var line in File.ReadAllLines(Helper.MainLogPath).Reverse())
+                // Reversed so the newest entries appear first. Only the lines Util.Logger writes
+                // as "[time] text" are shown, time and text as the two fields; anything else is
+                // skipped.
+                foreach (var line in File.ReadAllLines(Helper.MainLogPath).AsEnumerable().Reverse())
                 {
-                    var split = line.Split('|');
+                    var split = line.StartsWith("[") ? line.Substring(1).Split(new[] { "] " }, 2, StringSplitOptions.None) : new string[0];
                     if (split.Length == 2)
                     {
                         var item = new GLItem { ForeColor = Color.FromArgb(120, Skin.List.ItemColor), };
@@ -204,7 +205,7 @@ namespace DALLELOR.UI.Screens
             TaskService ts = null;
             try
             {
-                ts = new TaskService();
+                ts = ScheduledTasks.Connect();
                 Cursor = Cursors.WaitCursor;
                 try
                 {
@@ -253,7 +254,7 @@ namespace DALLELOR.UI.Screens
         private void ListTasks()
         {
             listScheduledTasks.Items.Clear();
-            using (var ts = new TaskService())
+            using (var ts = ScheduledTasks.Connect())
             {
                 foreach (var task in ts.RootFolder.Tasks)
                 {
@@ -430,7 +431,7 @@ namespace DALLELOR.UI.Screens
                 return;
             }
 
-            using (TaskService ts = new TaskService())
+            using (TaskService ts = ScheduledTasks.Connect())
             {
                 // Every task this screen creates is named "<LabelNameNoSpace>_<txtName>". An
                 // existing task with the same name is deleted first, so applying again replaces
@@ -573,7 +574,7 @@ namespace DALLELOR.UI.Screens
         /// </summary>
         private static Task FindTask(string taskName)
         {
-            using (var ts = new TaskService())
+            using (var ts = ScheduledTasks.Connect())
             {
                 try
                 {
@@ -637,6 +638,9 @@ namespace DALLELOR.UI.Screens
         private ScanTask ConvertToScanTask(Task task)
         {
             var newTask = new ScanTask(false) { Enabled = task.Enabled };
+            // Clears what an earlier edit loaded, so only this task's frequency and days show.
+            chkOnce.Checked = chkDaily.Checked = chkWeekly.Checked = chkMonthly.Checked = chkMonday.Checked = chkTuesday.Checked =
+                chkWednesday.Checked = chkThursday.Checked = chkFriday.Checked = chkSaturday.Checked = chkSunday.Checked = false;
 
             if (task.Definition.Actions.Count == 1 && task.Definition.Actions[0].ActionType == TaskActionType.Execute)
             {

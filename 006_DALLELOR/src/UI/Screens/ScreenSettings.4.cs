@@ -18,7 +18,7 @@ namespace DALLELOR.UI.Screens
             if (!Visible)
                 return;
 
-            EnableOptions(true);
+            EnableOptions(LocalSettings.Regged);
 
             if (rbGeneral.Checked)
                 pnlGeneral.BringToFront();
@@ -79,11 +79,9 @@ namespace DALLELOR.UI.Screens
                     ConvertToScanTask(task);
                     txtName.Clear();
                     
-                    // strip the prefix
+                    // strip the prefix: "<label>_Daily" becomes "Daily".
                     var strToReplace = string.Format("{0}_", LabelSetup.LabelNameNoSpace);
-                    // Replace removes every occurrence of "<label>_", not only the leading one:
-                    // "<label>_Daily" becomes "Daily".
-                    var newStr = task.Name.Replace(strToReplace, string.Empty);
+                    var newStr = task.Name.StartsWith(strToReplace) ? task.Name.Substring(strToReplace.Length) : task.Name;
                     _oldTaskName = newStr;
                     txtName.Text = newStr;
 

@@ -7,6 +7,7 @@ namespace DALLELOR.UI.Screens
         {
             DALLELOR.UI.ListView.GLColumn columnVaultAccess = new DALLELOR.UI.ListView.GLColumn();
             DALLELOR.UI.ListView.GLColumn columnIntervals = new DALLELOR.UI.ListView.GLColumn();
+            DALLELOR.UI.ListView.GLColumn columnLang = new DALLELOR.UI.ListView.GLColumn();
             DALLELOR.UI.ListView.GLColumn columnLogFirst = new DALLELOR.UI.ListView.GLColumn();
             DALLELOR.UI.ListView.GLColumn columnLogSecond = new DALLELOR.UI.ListView.GLColumn();
             DALLELOR.UI.ListView.GLColumn columnUserName = new DALLELOR.UI.ListView.GLColumn();
@@ -668,8 +669,22 @@ namespace DALLELOR.UI.Screens
             this.listLang.CheckBoxUnchecked = global::DALLELOR.Properties.Resources.checkbox_uncheck2;
             this.listLang.CheckBoxUncheckedDisabled = global::DALLELOR.Properties.Resources.checkbox_uncheck2_disabled;
             this.listLang.CheckBoxUncheckedPen = null;
+            columnLang.ActivatedEmbeddedType = DALLELOR.UI.ListView.GLActivatedEmbeddedTypes.None;
+            columnLang.Asteriks = false;
+            columnLang.CheckBoxes = false;
+            columnLang.CheckBoxInHeader = false;
+            columnLang.Checked = false;
+            columnLang.Enabled = false;
+            columnLang.ImageAlignment = System.Windows.Forms.HorizontalAlignment.Left;
+            columnLang.MaxColumnWidth = 0;
+            columnLang.MinimumColumnWidth = 0;
+            columnLang.Name = "ColumnLang";
+            columnLang.NumericSort = false;
+            columnLang.Text = "Column";
+            columnLang.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            columnLang.Width = 170;
             this.listLang.Columns.AddRange(new DALLELOR.UI.ListView.GLColumn[] {
-            columnIntervals});
+            columnLang});
             this.listLang.ControlStyle = DALLELOR.UI.ListView.GLControlStyles.SuperFlat;
             this.listLang.Font = new System.Drawing.Font("Trebuchet MS", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.listLang.ForeColor = System.Drawing.Color.WhiteSmoke;

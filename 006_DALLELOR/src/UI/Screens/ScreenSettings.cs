@@ -49,10 +49,10 @@ namespace DALLELOR.UI.Screens
         private readonly string[] _vaultPasswordAccessOptions = { Strings.EveryTime, Strings.EverySession, Strings.Never };
 
         /// <summary>
-        /// Must be assigned before any ScreenSettings is constructed, with at least as many entries
-        /// as _langs and in the same order. A null or shorter array makes the constructor throw.
+        /// The culture codes that Helper.MyCultureInfo returns and Helper.SaveLang stores, in the
+        /// order of _langs.
         /// </summary>
-        public static string[] LangStrings;
+        public static string[] LangStrings = { "en", "fr", "es", "de", "ja" };
 
         private readonly Dictionary<string, string> _langDict = new Dictionary<string, string>();
         private readonly RadioGroup _rbGroupRunTask = new RadioGroup();
@@ -183,7 +183,7 @@ namespace DALLELOR.UI.Screens
             rbScheduler.Text = Strings.Tab_Schedule;
             rbLog.Text = Strings.Tab_Log_details;
 
-            // Maps each localized language name to its native name. A duplicate entry in
+            // Maps each culture code to its language's native name. A duplicate entry in
             // LangStrings makes Dictionary.Add throw an ArgumentException.
             for (int i = 0; i < _langs.Length; i++)
             {
