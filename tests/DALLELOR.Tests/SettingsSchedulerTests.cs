@@ -26,7 +26,7 @@ namespace DALLELOR.Tests
         public void Schedc10StartsTheProgramWithItsMask()
         {
             // A copy of schedc10.exe beside a program that records how it was started.
-            var folder = Path.Combine(Path.GetTempPath(), "schedc10-" + Guid.NewGuid().ToString("N"));
+            var folder = Path.Combine(BinFolder, "schedc10-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             try
             {
