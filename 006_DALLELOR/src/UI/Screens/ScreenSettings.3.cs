@@ -108,7 +108,7 @@ namespace DALLELOR.UI.Screens
                 // Reversed so the newest entries appear first. Only the lines Util.Logger writes
                 // as "[time] text" are shown, time and text as the two fields; anything else is
                 // skipped.
-                foreach (var line in File.ReadAllLines(Helper.MainLogPath).AsEnumerable().Reverse())
+                foreach (var line in File.ReadAllLines(Helper.MainLogPath).Reverse())
                 {
                     var split = line.StartsWith("[") ? line.Substring(1).Split(new[] { "] " }, 2, StringSplitOptions.None) : new string[0];
                     if (split.Length == 2)
