@@ -6,7 +6,7 @@ namespace DALLELOR.UI {
 	partial class CustomCheckBoxWithRedAsteriks {
 		private System.ComponentModel.IContainer components;
 
-		private LabelDisabledWithAsteriks lText;
+		private protected LabelDisabledWithAsteriks lText;
 		private PictureBox imgGlyph;
 		private TransparentTablePanel transparentTablePanel1;
 

@@ -148,6 +148,15 @@ namespace DALLELOR.UI
             set { _onlyNumbers = value; }
         }
 
+        /// <summary>
+        /// Values of ScannerType: 1 selects the scanner thresholds and words, None the plain
+        /// IssueCount / ErrorRange rule.
+        /// </summary>
+        public static class ControlType
+        {
+            public const int None = 0;
+        }
+
         public int ScannerType
         {
             get { return _scannerType; }

@@ -9,11 +9,14 @@ namespace DALLELOR.UI
     /// </summary>
     internal class LabelDisabledWithAsteriks : Label
     {
+        /// <summary>False draws the enabled text plainly, without the asterisk.</summary>
+        public bool Asteriks { get; set; } = true;
+
         protected override void OnPaint(PaintEventArgs e)
         {
             if (Enabled)
             {
-                if (Text != null)
+                if (Text != null && Asteriks)
                 {
                     var text = new string[] {"*", Text};
                     var brushes = new SolidBrush[]

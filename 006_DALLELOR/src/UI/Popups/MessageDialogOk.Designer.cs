@@ -164,11 +164,11 @@ namespace DALLELOR.UI.Popups
         #endregion
 
         private System.Windows.Forms.Label lTitle;
-        private System.Windows.Forms.Label lMessage;
-        private ImageButton btnOk;
+        protected System.Windows.Forms.Label lMessage;
+        protected ImageButton btnOk;
         private System.Windows.Forms.Label lClosingIn;
         private System.Windows.Forms.Timer timer;
-        private System.Windows.Forms.Button btnClose;
+        protected System.Windows.Forms.Button btnClose;
         
     }
 }

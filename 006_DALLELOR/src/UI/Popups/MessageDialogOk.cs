@@ -53,7 +53,7 @@ namespace DALLELOR.UI.Popups
             btnClose.FlatAppearance.MouseOverBackColor = Skin.FlatAppearanceMouseOverBackColor;
         }
 
-        private void btnOk_Click(object sender, EventArgs e)
+        protected virtual void btnOk_Click(object sender, EventArgs e)
         {
             Close();
         }
