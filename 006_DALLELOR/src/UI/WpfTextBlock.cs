@@ -35,7 +35,7 @@ namespace DALLELOR.UI
         private System.Windows.Media.Color _string4TextColor;
 
         private System.Windows.Forms.Integration.ElementHost elementHost = new System.Windows.Forms.Integration.ElementHost();
-        private System.Windows.Controls.TextBlock textBlock = new System.Windows.Controls.TextBlock();
+        protected System.Windows.Controls.TextBlock textBlock = new System.Windows.Controls.TextBlock();
 
         public WpfTextBlock()
         {

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DALLELOR.UI.Screens;
-using Skin = DALLELOR.UI.Screens.Skin;
+using Skin = DALLELOR.UI.Skin;
 
 namespace DALLELOR.UI.Popups
 {

@@ -482,9 +482,9 @@ namespace DALLELOR.UI.Screens
         internal ScreenUserPass scrUserPass;
         internal ScreenLocalDocuments scrLocalDocuments;
         public ScreenStatus scrStatus;
-        private DALLELOR.UI.Screens.TransparentFlowPanel tfpBtnSettings;
-        private DALLELOR.UI.Screens.TransparentFlowPanel tfpBtnUpdate;
-        private DALLELOR.UI.Screens.TransparentFlowPanel tfpBtnHelp;
+        private DALLELOR.UI.TransparentFlowPanel tfpBtnSettings;
+        private DALLELOR.UI.TransparentFlowPanel tfpBtnUpdate;
+        private DALLELOR.UI.TransparentFlowPanel tfpBtnHelp;
         public System.Windows.Forms.ToolStripMenuItem cmiSwitchCamera;
         private System.Windows.Forms.ToolStripMenuItem cmiSwitchMicrophone;
         private System.Windows.Forms.ToolStripMenuItem cmiOpen;
@@ -506,9 +506,9 @@ namespace DALLELOR.UI.Screens
         private ScreenPwnedSearch scrPwnedSearch;
 
         private TransparentTableLayoutPanel transparentTableLayoutPanel4;
-        private DALLELOR.UI.Screens.TransparentFlowPanel tpPwnedPanel;
-        private DALLELOR.UI.Screens.LabelNoPadding lCreditText;
-        private DALLELOR.UI.Screens.LabelNoPadding lCreditName;
+        private DALLELOR.UI.TransparentFlowPanel tpPwnedPanel;
+        private DALLELOR.UI.LabelNoPadding lCreditText;
+        private DALLELOR.UI.LabelNoPadding lCreditName;
         private System.Windows.Forms.PictureBox pbHelp;
         public TransparentTableLayoutPanel transparentTableLayoutPanelHelpImage;
         #endregion Private

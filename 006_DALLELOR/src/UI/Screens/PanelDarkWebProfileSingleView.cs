@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DALLELOR.Translation;
 using System.Text.RegularExpressions;
 using Util;
+using static DALLELOR.UI.Skin;
 
 namespace DALLELOR.UI.Screens
 {
@@ -36,7 +37,7 @@ namespace DALLELOR.UI.Screens
 
             this.lbNameValue.ForeColor = this.lbTypeValue.ForeColor = this.lbSourceValue.ForeColor = this.lbDateValue.ForeColor = this.lbAddressValue.ForeColor = this.lbCityValue.ForeColor
                 = this.lbStateValue.ForeColor = this.lbCountryValue.ForeColor = this.lbZipCodeValue.ForeColor = this.lbPhoneValue.ForeColor = this.lbEmailValue.ForeColor
-                    = Skin.Skin.GlobalTextColor;
+                    = Skin.GlobalTextColor;
 
             // This removes the designer placeholder text from the value labels.
             this.ClearText();
@@ -45,9 +46,9 @@ namespace DALLELOR.UI.Screens
                 // copied channel by channel. The slots are: 1 the grey heading, 2 and 4 body text,
                 // 3 the orange highlight.
                 this.wpfTextBlockDescription.TextColorString1 = this.wpfTextBlockRecommendations.TextColorString1 = System.Windows.Media.Color.FromArgb(DarkWebVerifyProColors.GrayColor.A, DarkWebVerifyProColors.GrayColor.R, DarkWebVerifyProColors.GrayColor.G, DarkWebVerifyProColors.GrayColor.B);
-                this.wpfTextBlockDescription.TextColorString2 = this.wpfTextBlockRecommendations.TextColorString2 = System.Windows.Media.Color.FromArgb(Skin.Skin.GlobalTextColor.A, Skin.Skin.GlobalTextColor.R, Skin.Skin.GlobalTextColor.G, Skin.Skin.GlobalTextColor.B);
+                this.wpfTextBlockDescription.TextColorString2 = this.wpfTextBlockRecommendations.TextColorString2 = System.Windows.Media.Color.FromArgb(Skin.GlobalTextColor.A, Skin.GlobalTextColor.R, Skin.GlobalTextColor.G, Skin.GlobalTextColor.B);
                 this.wpfTextBlockDescription.TextColorString3 = this.wpfTextBlockRecommendations.TextColorString3 = System.Windows.Media.Color.FromArgb(DarkWebVerifyProColors.OrangeColor.A, DarkWebVerifyProColors.OrangeColor.R, DarkWebVerifyProColors.OrangeColor.G, DarkWebVerifyProColors.OrangeColor.B);
-                this.wpfTextBlockDescription.TextColorString4 = this.wpfTextBlockRecommendations.TextColorString4 = System.Windows.Media.Color.FromArgb(Skin.Skin.GlobalTextColor.A, Skin.Skin.GlobalTextColor.R, Skin.Skin.GlobalTextColor.G, Skin.Skin.GlobalTextColor.B);
+                this.wpfTextBlockDescription.TextColorString4 = this.wpfTextBlockRecommendations.TextColorString4 = System.Windows.Media.Color.FromArgb(Skin.GlobalTextColor.A, Skin.GlobalTextColor.R, Skin.GlobalTextColor.G, Skin.GlobalTextColor.B);
 
             this.btnGoBack.Click += BtnGoBack_Click;
         }

@@ -47,9 +47,9 @@ namespace DALLELOR.UI.Screens
             lWebSite = new System.Windows.Forms.Label();
             tpProfiles = new TransparentTableLayoutPanel();
             fpProfiles = new TransparentFlowPanel();
-            btnScan = new Util.ImageButton();
-            btnRight = new Util.ImageButton();
-            btnLeft = new Util.ImageButton();
+            btnScan = new ImageButton();
+            btnRight = new ImageButton();
+            btnLeft = new ImageButton();
             pnlProfiles.SuspendLayout();
             transparentTableLayoutPanel2.SuspendLayout();
             transparentTableLayoutPanel1.SuspendLayout();
@@ -444,9 +444,9 @@ namespace DALLELOR.UI.Screens
         private System.Windows.Forms.Label lWebSite;
         private TransparentTableLayoutPanel tpProfiles;
         private TransparentFlowPanel fpProfiles;
-        public Util.ImageButton btnScan;
-        private Util.ImageButton btnRight;
-        private Util.ImageButton btnLeft;
+        public ImageButton btnScan;
+        private ImageButton btnRight;
+        private ImageButton btnLeft;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Label lPassword;
         private TransparentTableLayoutPanel transparentTableLayoutPanel2;

@@ -298,7 +298,7 @@ namespace DALLELOR.UI.Screens
             // Tag holds the same UrlExt instance as _urls, so type edits made through a row change
             // the stored entry.
             itemListView.Tag = url;
-            itemListView.ForeColor = DALLELOR.Skin.List.ItemColor;
+            itemListView.ForeColor = Skin.List.ItemColor;
             glacialList1.Items.Add(itemListView);
             glacialList1.EndUpdate();
         }

@@ -52,6 +52,8 @@ namespace DALLELOR.UI.Screens
                 // The minimum is today's date at the time SetSkin runs, and it is not moved
                 // forward later. Earlier days cannot be picked.
                 month.MinDate = today.Date;
+                // The designer's MaxDate is a fixed day in 2025; the range runs ten years on.
+                month.MaxDate = today.AddYears(10);
 
                 // Month background
                 month.Month.Colors.BackColor1 = Skin.Calendar.BackgroundColor;

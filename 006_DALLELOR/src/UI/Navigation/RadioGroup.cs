@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace DALLELOR.UI
+namespace DALLELOR.UI.Navigation
 {
     /// <summary>
     /// Keeps at most one box of a group checked: checking one unchecks the others. All may be
