@@ -3,3 +3,6 @@
 #include <stddef.h>
 
 int ShowWindow(void *hWnd, int nCmdShow) { return 0; }
+
+/* The X11 driver places the caret itself: the position is accepted and nothing else is done. */
+int SetCaretPos(int x, int y) { return 1; }

@@ -12,7 +12,8 @@ namespace DALLELOR.UI
         /// </summary>
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            ((HandledMouseEventArgs)e).Handled = StopMouseWheelEvents;
+            // Mono passes a plain MouseEventArgs, which has no Handled flag.
+            if (e is HandledMouseEventArgs handled) handled.Handled = StopMouseWheelEvents;
             if (!StopMouseWheelEvents) base.OnMouseWheel(e);
         }
         public TransparentFlowPanel()

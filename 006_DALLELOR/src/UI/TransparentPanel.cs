@@ -26,7 +26,8 @@ namespace DALLELOR.UI
         // Do not allow the mouse wheel to work on this panel.
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            ((HandledMouseEventArgs)e).Handled = true;
+            // Mono passes a plain MouseEventArgs, which has no Handled flag.
+            if (e is HandledMouseEventArgs handled) handled.Handled = true;
         }
     }
 }

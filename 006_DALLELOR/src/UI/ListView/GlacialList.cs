@@ -37,6 +37,7 @@ namespace DALLELOR.UI.ListView
         private int _headerHeight = 22;
         private int _itemHeight = 18;
         private bool _headerVisible = true;
+        private bool _scrollVisible;
 
         public GlacialList()
         {
@@ -46,7 +47,6 @@ namespace DALLELOR.UI.ListView
             Items = new GLItemCollection(this);
             Controls.Add(_vScroll);
             _vScroll.ValueChanged += (s, e) => Invalidate();
-            _vScroll.VisibleChanged += (s, e) => VerticalScrollVisibilityChanged?.Invoke(this, EventArgs.Empty);
             _hoverTimer.Tick += OnHoverTimerTick;
         }
 
@@ -84,7 +84,8 @@ namespace DALLELOR.UI.ListView
         /// <summary>While true (a guide points at the list) mouse input is left alone.</summary>
         public bool MouseEventHandled { get; set; }
 
-        public bool VerticallScrollVisible => _vScroll.Visible;
+        /// <summary>Whether the rows overflow, so that the vertical scroll bar shows.</summary>
+        public bool VerticallScrollVisible => _scrollVisible;
 
         #endregion
 
@@ -179,7 +180,7 @@ namespace DALLELOR.UI.ListView
         public void ScrollToBottom()
         {
             UpdateScroll();
-            if (_vScroll.Visible)
+            if (_scrollVisible)
                 _vScroll.Value = MaxTopRow;
         }
 
@@ -224,9 +225,9 @@ namespace DALLELOR.UI.ListView
 
         private int MaxTopRow => Math.Max(0, Items.Count - VisibleRows);
 
-        private int TopRow => _vScroll.Visible ? _vScroll.Value : 0;
+        private int TopRow => _scrollVisible ? _vScroll.Value : 0;
 
-        private int RowsWidth => ClientSize.Width - (_vScroll.Visible ? _vScroll.Width : 0);
+        private int RowsWidth => ClientSize.Width - (_scrollVisible ? _vScroll.Width : 0);
 
         private void UpdateScroll()
         {
@@ -240,6 +241,10 @@ namespace DALLELOR.UI.ListView
             _vScroll.SetBounds(ClientSize.Width - _vScroll.Width, HeaderBottom, _vScroll.Width, Math.Max(0, ClientSize.Height - HeaderBottom));
             _vScroll.Visible = needed;
             Invalidate();
+            if (needed == _scrollVisible)
+                return;
+            _scrollVisible = needed;
+            VerticalScrollVisibilityChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnResize(EventArgs e)
@@ -587,7 +592,7 @@ namespace DALLELOR.UI.ListView
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
-            if (!_vScroll.Visible || MouseEventHandled)
+            if (!_scrollVisible || MouseEventHandled)
                 return;
             _vScroll.Value = Math.Max(0, Math.Min(MaxTopRow, _vScroll.Value - Math.Sign(e.Delta) * 3));
         }
