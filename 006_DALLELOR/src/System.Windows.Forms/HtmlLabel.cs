@@ -138,29 +138,50 @@ namespace System.Windows.Forms
             font = new Font(family, size, font.Style, GraphicsUnit.Point);
         }
 
+        /// <summary>Typographic measuring that keeps trailing spaces, so that runs join as written.</summary>
+        private static StringFormat RunFormat
+        {
+            get
+            {
+                var format = (StringFormat)StringFormat.GenericTypographic.Clone();
+                format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces | StringFormatFlags.NoWrap;
+                return format;
+            }
+        }
+
         public override Size GetPreferredSize(Size proposedSize)
         {
-            int width = 0, height = 0;
-            foreach (var run in Parse())
-            {
-                var size = TextRenderer.MeasureText(run.Text, run.Font, Size.Empty, TextFormatFlags.NoPadding);
-                width += size.Width;
-                height = Math.Max(height, size.Height);
-            }
-            return new Size(width + Padding.Horizontal, height + Padding.Vertical);
+            using (var bitmap = new Bitmap(1, 1))
+            using (var g = Graphics.FromImage(bitmap))
+                return Measure(g);
+        }
+
+        private Size Measure(Graphics g)
+        {
+            float width = 0, height = 0;
+            using (var format = RunFormat)
+                foreach (var run in Parse())
+                {
+                    var size = g.MeasureString(run.Text, run.Font, PointF.Empty, format);
+                    width += size.Width;
+                    height = Math.Max(height, size.Height);
+                }
+            return new Size((int)Math.Ceiling(width) + Padding.Horizontal, (int)Math.Ceiling(height) + Padding.Vertical);
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            var x = Padding.Left;
-            var height = GetPreferredSize(Size.Empty).Height - Padding.Vertical;
-            foreach (var run in Parse())
-            {
-                var size = TextRenderer.MeasureText(e.Graphics, run.Text, run.Font, Size.Empty, TextFormatFlags.NoPadding);
-                TextRenderer.DrawText(e.Graphics, run.Text, run.Font, new Point(x, Padding.Top + height - size.Height), run.Color, TextFormatFlags.NoPadding);
-                x += size.Width;
-            }
+            float x = Padding.Left;
+            var height = Measure(e.Graphics).Height - Padding.Vertical;
+            using (var format = RunFormat)
+                foreach (var run in Parse())
+                {
+                    var size = e.Graphics.MeasureString(run.Text, run.Font, PointF.Empty, format);
+                    using (var brush = new SolidBrush(run.Color))
+                        e.Graphics.DrawString(run.Text, run.Font, brush, x, Padding.Top + height - size.Height, format);
+                    x += size.Width;
+                }
         }
     }
 }

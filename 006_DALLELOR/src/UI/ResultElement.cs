@@ -11,7 +11,7 @@ namespace DALLELOR.UI
     public class ResultElement : UserControl
     {
         private readonly Label _title = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, Padding = new Padding(10, 0, 0, 0) };
-        private readonly Label _info = new Label { Dock = DockStyle.Right, AutoSize = true, TextAlign = ContentAlignment.MiddleRight, Padding = new Padding(0, 0, 10, 0) };
+        private readonly Label _info = new Label { Dock = DockStyle.Right, Width = 80, TextAlign = ContentAlignment.MiddleRight, Padding = new Padding(0, 0, 10, 0) };
 
         public event EventHandler ItemClicked;
 
