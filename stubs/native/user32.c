@@ -12,3 +12,6 @@ int UnregisterDeviceNotification(void *handle) { return 1; }
 int ExitWindowsEx(unsigned flags, unsigned reason) { return 1; }
 
 void *FindWindowW(const void *className, const void *windowName) { return NULL; }
+
+/* The X11 driver places the caret itself: the position is accepted and nothing else is done. */
+int SetCaretPos(int x, int y) { return 1; }
