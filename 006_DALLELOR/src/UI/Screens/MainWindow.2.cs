@@ -17,6 +17,7 @@ using Tracking;
 using Util;
 using Util.CryptoTools;
 using Window = Util.Window;
+using static Perpetuum.PrivacyEngine;
 
 namespace DALLELOR.UI.Screens
 {

@@ -19,6 +19,7 @@ using System.Windows.Threading;
 using Util;
 using Util.Browser;
 using Util.Quarantine;
+using static Perpetuum.PrivacyEngine;
 
 namespace DALLELOR.UI.Screens
 {

@@ -620,7 +620,7 @@ namespace DALLELOR.UI.Screens
                     Main.Engine.IsLocalDocsStartedFromMainScreen = false;
                 }
 
-                Main.Engine.DocumentsScanner.EnginePasswords = this.EnginePasswords;
+                Main.Engine.DocumentsScanner.EnginePasswords = Main.Engine.EnginePasswords;
 
                 Main.StartScan();
             }
