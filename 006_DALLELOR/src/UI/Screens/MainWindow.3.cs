@@ -857,8 +857,8 @@ namespace DALLELOR.UI.Screens
                 // The flag is set only after the first successful scan.
                 if (!LocalSettings.IsScanPerformed & success)
                 {
-                    LocalSettings.IsScanPerformed = true;
                     ScheduledTasks.CreatePopup3Task(!LocalSettings.IsScanPerformed && !LocalSettings.DisableScanNotificationPopup, false);
+                    LocalSettings.IsScanPerformed = true;
                 }
 
                 e.Result = success;

@@ -394,7 +394,7 @@ namespace DALLELOR.UI.Screens
                 name = Util.StringExtensions.MaskString(name, '*');
             }
 
-            var s = new GLSubItem {Text = oInfo.Name};
+            var s = new GLSubItem {Text = name == doc.FileName ? oInfo.Name : name};
             var s1 = new GLSubItem {Text = extension};
             var s2 = new GLSubItem {Text = detectionType};
             var s3 = new GLSubItem {ImageIndex = GetSeverityImage(doc.Type), ImageAlignment = HorizontalAlignment.Center};

@@ -167,6 +167,8 @@ namespace DALLELOR.UI.Screens
 
         public void UpdateGui()
         {
+            _profileButtons.Clear();
+            fpProfiles.Controls.Clear();
             try
             {
                 foreach (Scanner scanner in Main.Engine.ProfileScanners)

@@ -194,15 +194,15 @@ namespace DALLELOR.UI.Screens
         private void AddItemToList(GlacialList list, LocalRecords records, Perpetuum.Scanner scanner)
         {
             var item = new GLItem(list) {ForeColor = Skin.List.ItemColor, Tag = records};
+            var title = records.Title;
             if (scanner is IeCookiesScanner || scanner is IeScanner)
             {
                 // Splits before each capital letter except the first, so "TypedUrls" becomes
-                // "Typed Urls". Only the first two parts are kept, and the record's Title is
-                // changed in place.
+                // "Typed Urls". Only the first two parts are kept, for the row only.
                 var split = Regex.Split(records.Title, "(?<!^)(?=[A-Z])");
-                records.Title = string.Format("{0} {1}" ,split[0] , split[1]);
+                title = string.Format("{0} {1}" ,split[0] , split[1]);
             }
-            var scanType = new GLSubItem { Text = $"{GetTitleString(scanner)}: {records.Title}" };
+            var scanType = new GLSubItem { Text = $"{GetTitleString(scanner)}: {title}" };
             var scanValue = new GLSubItem { Text = RegKeyPath(records.Source, records.Value) };
             item.SubItems.AddRange(new[] { scanType , scanValue});
             list.Items.Add(item);
