@@ -162,16 +162,12 @@ namespace DALLELOR.Tests
 
         private Scanner[][] Groups => new[] { _engine.UserPassScanners, _engine.ProfileScanners, _engine.BrowserHistoryScanners, _engine.CookieScanners, _engine.LocalDocumentsScanners };
 
-        /// <summary>As the status screen's scan: every scanner checked from the scan flags.</summary>
+        /// <summary>As the status screen's scan with every scan area on (the quick documents scan).</summary>
         private bool ScanAll(CancellationTokenSource cts = null)
         {
-            _engine.SetScannersChecked(_engine.AllScanners, false);
+            _engine.SetScannersChecked(_engine.AllScanners, true);
             _engine.ResetScanners(_engine.AllScanners);
-            LocalSettings.SelectBrowserHist(_engine);
-            LocalSettings.SelectCookies(_engine);
-            LocalSettings.SelectPasswords(_engine);
-            LocalSettings.SelectProfile(_engine);
-            LocalSettings.SelectLocalDocuments(_engine, true);
+            _engine.IsLocalDocsStartedFromMainScreen = true;
             return _engine.Scan(Groups, cts ?? new CancellationTokenSource());
         }
 
