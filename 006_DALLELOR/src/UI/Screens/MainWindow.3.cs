@@ -19,6 +19,7 @@ using System.Windows.Threading;
 using Util;
 using Util.Browser;
 using Util.Quarantine;
+using static Perpetuum.PrivacyEngine;
 
 namespace DALLELOR.UI.Screens
 {
@@ -858,8 +859,8 @@ namespace DALLELOR.UI.Screens
                 // The flag is set only after the first successful scan.
                 if (!LocalSettings.IsScanPerformed & success)
                 {
-                    LocalSettings.IsScanPerformed = true;
                     ScheduledTasks.CreatePopup3Task(!LocalSettings.IsScanPerformed && !LocalSettings.DisableScanNotificationPopup, false);
+                    LocalSettings.IsScanPerformed = true;
                 }
 
                 e.Result = success;

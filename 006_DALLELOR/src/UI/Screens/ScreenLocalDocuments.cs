@@ -395,7 +395,7 @@ namespace DALLELOR.UI.Screens
                 name = Util.StringExtensions.MaskString(name, '*');
             }
 
-            var s = new GLSubItem {Text = oInfo.Name};
+            var s = new GLSubItem {Text = name == doc.FileName ? oInfo.Name : name};
             var s1 = new GLSubItem {Text = extension};
             var s2 = new GLSubItem {Text = detectionType};
             var s3 = new GLSubItem {ImageIndex = GetSeverityImage(doc.Type), ImageAlignment = HorizontalAlignment.Center};
@@ -621,7 +621,7 @@ namespace DALLELOR.UI.Screens
                     Main.Engine.IsLocalDocsStartedFromMainScreen = false;
                 }
 
-                Main.Engine.DocumentsScanner.EnginePasswords = this.EnginePasswords;
+                Main.Engine.DocumentsScanner.EnginePasswords = Main.Engine.EnginePasswords;
 
                 Main.StartScan();
             }
