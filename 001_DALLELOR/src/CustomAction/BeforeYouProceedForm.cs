@@ -53,7 +53,7 @@ namespace CustomAction
                         case "fr":
                             this.lblUninstall.Text = string.Format("Avant de commencer!");
                             this.bodyText.Text = string.Format("S'il vous plaît noter que tous les éléments chiffrés ne seront plus garantis sans {0} qui fonctionne correctement sur votre appareil. Pour enregistrer une copie non sécurisée de vos fichiers dans un emplacement sélectionné sur votre ordinateur, s'il vous plaît cliquer sur le bouton « Décrypter ».", LabelSetup.LabelName);
-                            this.buttonUninstall.Text = string.Format("Annuler");
+                            this.buttonUninstall.Text = string.Format("Désinstaller");
                             this.btnCancel.Text = string.Format("Déchiffrer");
                             break;
                         case "es":
@@ -98,7 +98,7 @@ namespace CustomAction
                         case "es":
                             this.lblUninstall.Text = string.Format("¡Antes de continuar!");
                             this.bodyText.Text = string.Format("Por favor, tenga en cuenta que todos los elementos cifrados ya no serán seguros si {0} no funciona de forma adecuada en su dispositivo. Para guardar una copia segura de sus elementos en un lugar seleccionado de su ordenador, por favor, pulse el botón 'Exportar'.", LabelSetup.LabelName);
-                            this.buttonUninstall.Text = string.Format("desinstalación");
+                            this.buttonUninstall.Text = string.Format("Desinstalación");
                             this.btnCancel.Text = string.Format("Exportar");
                             break;
                         case "de":
@@ -121,20 +121,20 @@ namespace CustomAction
                             break;
                         case "nl":
                             this.lblUninstall.Text = string.Format("Voordat je doorgaat!");
-                            this.bodyText.Text = string.Format("Houd er rekening mee dat alle versleutelde items niet meer worden beveiligd als {0} niet op de juiste manier op je apparaat werkt.{1}Klik op de knop 'Exporteren' om een \u200B\u200Bonbeveiligde kopie van je items op een geselecteerde locatie op je computer op te slaan.", LabelSetup.LabelName, Environment.NewLine);
-                            this.buttonUninstall.Text = string.Format("Uninstall");
+                            this.bodyText.Text = string.Format("Houd er rekening mee dat alle versleutelde items niet meer worden beveiligd als {0} niet op de juiste manier op je apparaat werkt.{1}Klik op de knop 'Exporteren' om een onbeveiligde kopie van je items op een geselecteerde locatie op je computer op te slaan.", LabelSetup.LabelName, Environment.NewLine);
+                            this.buttonUninstall.Text = string.Format("Verwijderen");
                             this.btnCancel.Text = string.Format("Exporteren");
                             break;
-                        case "se-FI":
+                        case "fi":
                             this.lblUninstall.Text = string.Format("Ennen kuin jatkat!");
                             this.bodyText.Text = string.Format("Huomaa, että kaikki salatut kohteita ei enää taataan ilman {0} oikein toimivat laitteessa.{1}Pelastaa suojaamattomaan kopion kohteita valitun tietokoneen sijaintiin, klikkaa 'Viedä' -painiketta.", LabelSetup.LabelName, Environment.NewLine);
-                            this.buttonUninstall.Text = string.Format("Uninstall");
+                            this.buttonUninstall.Text = string.Format("Poista asennus");
                             this.btnCancel.Text = string.Format("Viedä");
                             break;
                         case "sv":
                             this.lblUninstall.Text = string.Format("Innan du fortsätter!");
                             this.bodyText.Text = string.Format("Observera att alla krypterade objekt inte längre kommer att vara säkra om inte {0} fungerar korrekt på din enhet.{1}För att spara en osäker kopia av dina objekt till önskad plats på din dator kan du klicka på knappen 'Exportera'.", LabelSetup.LabelName, Environment.NewLine);
-                            this.buttonUninstall.Text = string.Format("Uninstall");
+                            this.buttonUninstall.Text = string.Format("Avinstallera");
                             this.btnCancel.Text = string.Format("Exportera");
                             break;
                         case "it":

@@ -88,7 +88,7 @@ namespace CustomAction
                         break;
                 }
 
-                var form = new CaByp(processid)
+                var form = new BeforeYouProceedForm(processid)
                 {
                     TopMost = true
                 };
