@@ -7,7 +7,7 @@ namespace Tracking
     {
         private readonly System.IO.FileSystemWatcher _watcher;
 
-        public FileWatcher(string directoryPath, Util.Browser.Browser browser)
+        public FileWatcher(string directoryPath, Browser browser)
         {
             try
             {
@@ -30,13 +30,13 @@ namespace Tracking
 
                 var filter = @"*.*";
 
-                if (browser == Util.Browser.Browser.Chrome)
+                if (browser == Browser.Chrome)
                     filter = Setup.LabelExtensions.ChromeFileName;
 
-                if(browser == Util.Browser.Browser.EdgeChromium)
+                if(browser == Browser.EdgeChromium)
                     filter = Setup.LabelExtensions.EdgeChromiumFileName;
 
-                if(browser == Util.Browser.Browser.Firefox)
+                if(browser == Browser.Firefox)
                     filter = Setup.LabelExtensions.FirefoxFileName;
 
                 _watcher.Filter = filter;

@@ -177,7 +177,7 @@ namespace Tracking
                 _watchersBrowserExtensionsFileWatchers.Add(new FileWatcher(extensionsFolder, Browser.EdgeChromium));
             }
 
-            foreach (var path in Firefox.GetRoamingProfileFolders())
+            foreach (var path in GetRoamingProfileFolders())
             {
                 var extensionsFolder = Path.Combine(path, "extensions");
                 if (Status.FirefoxBrowserInstalled && !Directory.Exists(extensionsFolder))

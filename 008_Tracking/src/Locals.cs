@@ -11,7 +11,9 @@ namespace Tracking
     {
         private const string FileName = "track.xml";
         private static readonly object LockSave = new object();
-        private static readonly object LockLoad = new object();
+        // Mono does not refuse a read while the file is being written (Windows does, and the
+        // read retries), so a read waits for the write here.
+        private static readonly object LockLoad = LockSave;
 
         public static void Save()
         {
@@ -60,7 +62,7 @@ namespace Tracking
             });
         }
 
-        public static bool SavedExtensionStatus(Browser browser, bool checkTrackingEnabled, bool checkAdBlock, bool checkInstalled)
+        public static bool SavedExtensionStatus(Browser browser, bool checkTrackingEnabled, bool checkAdBlock = false, bool checkInstalled = false)
         {
             var isExtensionChromeInstalledOffline = Status.IsExtensionChromeInstalledOffline();
             var isExtensionFirefoxInstalledOffline = Status.IsExtensionFirefoxInstalledOffline();

@@ -66,6 +66,7 @@ namespace Tracking
 
         static TrackingController()
         {
+            OpenHelperLogging();
             InitWatchers = new InitializeFileWatchers();
             _server.OnTextMsgRecvd += OnTextMsgRecvd;
             _server.OnWriteLog += (msg) => { LoggerTracking.Write("WEBSOCKET: " + msg); };
@@ -1054,6 +1055,7 @@ namespace Tracking
 
         private static async Task SaveCounters(Browser browser, string stats)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(DatabaseName(browser)));
             using (StreamWriter sw = new StreamWriter(DatabaseName(browser), append: false))
             {
                 await sw.WriteAsync(stats);

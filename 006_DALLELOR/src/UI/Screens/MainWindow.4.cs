@@ -999,7 +999,7 @@ namespace DALLELOR.UI.Screens
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if(PanelVisible != Status.PanelVisibility.PanelOff)
+            if(PanelVisible != GuideVisiblePanel.None)
             {
                 // Keys.Back (0x08) | Keys.LButton (0x01) equals 0x09, which is Keys.Tab, so the
                 // first test matches Shift+Tab. While any panel is visible, Tab and Shift+Tab are

@@ -71,6 +71,8 @@ namespace DALLELOR.UI.Screens
 
             //	responding to key actions
             txtEntry.KeyDown += OnKeyDown;
+            txtEntry.TextChanged += OnTextChanged;
+            glacialList1.ColumnClickedEvent += OnColumnClick;
 
             //	moving the window
             MouseMove += OnMouseMove;
@@ -298,7 +300,7 @@ namespace DALLELOR.UI.Screens
             // Tag holds the same UrlExt instance as _urls, so type edits made through a row change
             // the stored entry.
             itemListView.Tag = url;
-            itemListView.ForeColor = DALLELOR.Skin.List.ItemColor;
+            itemListView.ForeColor = Skin.List.ItemColor;
             glacialList1.Items.Add(itemListView);
             glacialList1.EndUpdate();
         }

@@ -224,6 +224,8 @@ namespace DALLELOR.UI.Screens
 
         void TrackingController_TrackingStatusChanged(Browser browser)
         {
+            // Sockets and file watchers raise the controller's events on their own threads.
+            if (InvokeRequired) { BeginInvoke(new Action<Browser>(TrackingController_TrackingStatusChanged), browser); return; }
             switch (browser)
             {
                 case Browser.Chrome:
@@ -232,7 +234,7 @@ namespace DALLELOR.UI.Screens
                 case Browser.Firefox:
                     FirefoxCurrentStatus();
                     break;
-                case Browser.Edge:
+                case Browser.EdgeChromium:
                     EdgeCurrentStatus();
                     break;
                 default:
@@ -248,7 +250,7 @@ namespace DALLELOR.UI.Screens
 
         void FirefoxCurrentStatus()
         {
-
+            if (InvokeRequired) { BeginInvoke(new MethodInvoker(FirefoxCurrentStatus)); return; }
             lock (_lockFirefox)
             {
                 var browserInstalled = Status.FirefoxBrowserInstalled;
@@ -272,7 +274,7 @@ namespace DALLELOR.UI.Screens
 
         void ChromeCurrentStatus()
         {
-
+            if (InvokeRequired) { BeginInvoke(new MethodInvoker(ChromeCurrentStatus)); return; }
             lock (_lockChrome)
             {
                 var browserInstalled = Status.ChromeBrowserInstalled;
@@ -291,7 +293,7 @@ namespace DALLELOR.UI.Screens
         }
         void EdgeCurrentStatus()
         {
-
+            if (InvokeRequired) { BeginInvoke(new MethodInvoker(EdgeCurrentStatus)); return; }
             lock (_lockEdge)
             {
                 var browserInstalled = Status.EdgeChromiumBrowserInstalled;
@@ -559,14 +561,14 @@ namespace DALLELOR.UI.Screens
 
             if (Main == null) return null;
 
-            if ((!LocalSettings.Regged) && Main.IsTrialExpired)
+            if (state && (!LocalSettings.Regged) && Main.IsTrialExpired)
             {
                 return null;
             }
             // Computed before the three enable calls, so it is true when at least one browser
             // differed from the requested state and false when all three already matched. Null
-            // means there was no main window, or the user is unregistered with an expired trial,
-            // and nothing was changed.
+            // means there was no main window, or an unregistered user with an expired trial asked
+            // to switch on, and nothing was changed.
             var returnValue = (state != TrackingController.ChromeTrackingEnabled
                                || state != TrackingController.FirefoxTrackingEnabled
                                || state != TrackingController.EdgeTrackingEnabled);
@@ -590,8 +592,8 @@ namespace DALLELOR.UI.Screens
             lbStateChrome.State = Locals.SavedExtensionStatus(Browser.Chrome, true, false, false);
             lbStateFirefox.ExtInstalled = Locals.SavedExtensionStatus(Browser.Firefox, false, false, true);
             lbStateFirefox.State = Locals.SavedExtensionStatus(Browser.Firefox, true, false, false);
-            lbStateEdge.ExtInstalled = Locals.SavedExtensionStatus(Browser.Edge, false, false, true);
-            lbStateEdge.State = Locals.SavedExtensionStatus(Browser.Edge, true, false, false);
+            lbStateEdge.ExtInstalled = Locals.SavedExtensionStatus(Browser.EdgeChromium, false, false, true);
+            lbStateEdge.State = Locals.SavedExtensionStatus(Browser.EdgeChromium, true, false, false);
             UpdateMainTrackingSwitches();
         }
         private void SupressEnter(object sender, KeyEventArgs e)
@@ -664,9 +666,9 @@ namespace DALLELOR.UI.Screens
 
         private void bwScramble_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Registration is checked again on the worker, so an unregistered copy scrambles
+            // Registration is checked again (on the UI thread), so an unregistered copy scrambles
             // nothing and shows no frames.
-            if (!CheckIfRegged())
+            if (!(bool)Invoke(new Func<bool>(CheckIfRegged)))
                 return;
             TrackingController.Scramble();
             var animation = new ImageAnimation();

@@ -171,6 +171,7 @@ namespace DALLELOR.UI.Screens
               NothingToInstall = true;
               Hide();
             }
+            return;
           }
           btnSkip.Visible = false;
           btnNext.Text = Strings.ScreenTracking_MoveNext_Finish;

@@ -85,12 +85,12 @@ namespace DALLELOR.UI.Screens
             // Any result other than these three is silently ignored.
             switch (ChromeHelpers.OpenChromeUriExtensionPage(true))
             {
-                case ExtensionInstallStateReturnValue.OK:
+                case ExtensionInstallStateReturnValue.Installed:
                     break;
-                case ExtensionInstallStateReturnValue.BROWSER_NOT_INSTALLED:
+                case ExtensionInstallStateReturnValue.BrowserNotInstalled:
                     this.BrowserNotInstalled();
                     break;
-                case ExtensionInstallStateReturnValue.FAILED:
+                case ExtensionInstallStateReturnValue.FailedToInstall:
                     this.FailedToInstall();
                     break;
             }

@@ -47,6 +47,9 @@ namespace DALLELOR.UI.Screens
 
         public MainWindow Main { get; set; }
 
+        /// <summary>The browser this page's texts name.</summary>
+        protected virtual string BrowserName => Strings.Edge;
+
         #endregion
 
         public WizardEdgeSteps()
@@ -54,8 +57,8 @@ namespace DALLELOR.UI.Screens
             InitializeComponent();
 
             // These assignments replace the designer placeholder texts with localized ones.
-            lbPleaseInstall.Text = string.Format(Strings.WizardChromeSteps_WizardChromeSteps_Please_install_the__0___1__Extension, LabelSetup.LabelName, Strings.Edge);
-            lbInstallingThe.Text = string.Format(Strings.WizardChromeSteps_WizardChromeSteps_Installing_the__0__extension_will_enhance_your_browsing_protection, Strings.Edge);
+            lbPleaseInstall.Text = string.Format(Strings.WizardChromeSteps_WizardChromeSteps_Please_install_the__0___1__Extension, LabelSetup.LabelName, BrowserName);
+            lbInstallingThe.Text = string.Format(Strings.WizardChromeSteps_WizardChromeSteps_Installing_the__0__extension_will_enhance_your_browsing_protection, BrowserName);
             lbStartTheInstallation.Text = Strings.WizardEdgeSteps_WizardEdgeSteps_Start_the_installation;
             lbLink.Text = Strings.WizardChromeSteps_WizardChromeSteps_Click_here.ToUpperInvariant();
             lbToOpen.Text = Strings.WizardChromeSteps_WizardChromeSteps_to_open_the;
@@ -89,7 +92,7 @@ namespace DALLELOR.UI.Screens
             }
 
             // Any result other than the two handled below needs no follow-up here.
-            switch (EdgeChromiumHelpers.OpenEdgeChromiumUriExtensionPage())
+            switch (InstallExtension())
             {
                 case ExtensionInstallStateReturnValue.BrowserNotInstalled:
                     BrowserNotInstalled();
@@ -99,6 +102,12 @@ namespace DALLELOR.UI.Screens
                     FailedToInstall();
                     break;
             }
+        }
+
+        /// <summary>The link's action: opens the browser's extension page.</summary>
+        protected virtual ExtensionInstallStateReturnValue InstallExtension()
+        {
+            return EdgeChromiumHelpers.OpenEdgeChromiumUriExtensionPage();
         }
 
         public void UpdateGui()
@@ -115,7 +124,7 @@ namespace DALLELOR.UI.Screens
                 return;
             }
 
-            var formatMessageDialog = string.Format(Strings.TxtExtensionBrowserFail, Strings.Edge);
+            var formatMessageDialog = string.Format(Strings.TxtExtensionBrowserFail, BrowserName);
 
             var messageExtensionRes = string.Format("{0} {1}", formatMessageDialog, Strings.TxtExtensionImportantPart);
             dialog = new MessageDialog(Main, messageExtensionRes, Strings.TxtExtensionNotInstalled, true, 30);
@@ -153,7 +162,7 @@ namespace DALLELOR.UI.Screens
                 return;
             }
 
-            var formatMessageDialog = string.Format(Strings.WizardFirefoxSteps_WizardFirefoxSteps_BrowserNotInstalled, Strings.Edge);
+            var formatMessageDialog = string.Format(Strings.WizardFirefoxSteps_WizardFirefoxSteps_BrowserNotInstalled, BrowserName);
 
             var messageExtensionRes = string.Format("{0} {1}", formatMessageDialog, Strings.TxtExtensionImportantPart);
             dialog = new MessageDialog(Main, messageExtensionRes, Strings.TxtExtensionNotInstalled, false, 30);
