@@ -71,6 +71,8 @@ namespace DALLELOR.UI.Screens
 
             //	responding to key actions
             txtEntry.KeyDown += OnKeyDown;
+            txtEntry.TextChanged += OnTextChanged;
+            glacialList1.ColumnClickedEvent += OnColumnClick;
 
             //	moving the window
             MouseMove += OnMouseMove;
