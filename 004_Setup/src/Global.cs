@@ -30,7 +30,7 @@ namespace Setup
         {
             get;
             set;
-        }
+        } = LabelSetup.DefinitionsUpdateLink;
         public static bool IsRegistrationCheckedOnline
         {
             get;

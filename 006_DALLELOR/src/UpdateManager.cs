@@ -31,7 +31,6 @@ namespace DALLELOR
         private Timer _timer;
         private Timer _alertTimer;
         private bool _updateOnStartup;
-        private readonly MainWindow _main;
         private readonly ActionUpdateFinished _actionUpdateFinished;
 
         [DllImport("kernel32.dll", CharSet = CharSet.Unicode)]

@@ -17,6 +17,8 @@ namespace StubServer
         public int Status = 200;
         public string ContentType = "application/json";
         public string Body = string.Empty;
+        /// <summary>A binary body, sent instead of Body when set.</summary>
+        public byte[] Data;
         public Dictionary<string, string> Headers = new Dictionary<string, string>();
 
         public static Reply Json(object value) => new Reply { Body = Newtonsoft.Json.JsonConvert.SerializeObject(value) };
@@ -97,7 +99,7 @@ namespace StubServer
             {
                 reply = new Reply { Status = 500, ContentType = "text/plain", Body = ex.Message };
             }
-            var bytes = Encoding.UTF8.GetBytes(reply.Body);
+            var bytes = reply.Data ?? Encoding.UTF8.GetBytes(reply.Body);
             context.Response.StatusCode = reply.Status;
             context.Response.ContentType = reply.ContentType;
             foreach (var header in reply.Headers) context.Response.Headers[header.Key] = header.Value;
