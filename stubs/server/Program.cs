@@ -90,7 +90,9 @@ namespace StubServer
                     Body = body
                 };
                 Func<Call, Reply> handler;
-                reply = Routes.TryGetValue(call.Path, out handler) ? handler(call) : Reply.NotFound();
+                // A route ending in "/*" takes any last path segment.
+                var wildcard = call.Path.Substring(0, call.Path.LastIndexOf('/') + 1) + "*";
+                reply = Routes.TryGetValue(call.Path, out handler) || Routes.TryGetValue(wildcard, out handler) ? handler(call) : Reply.NotFound();
                 Console.WriteLine($"{call.Method} /{call.Path} -> {reply.Status}");
             }
             catch (Exception ex)

@@ -77,7 +77,7 @@ namespace DALLELOR.UI
         private bool _guideEventHandled;
         /// <summary>
         /// The designer attaches no Click handlers, so the dropdown does nothing until this is set
-        /// to false. Each assignment of false adds another subscription.
+        /// to false.
         /// </summary>
         public bool GuideEventHandled
         {
@@ -85,13 +85,13 @@ namespace DALLELOR.UI
             set
             {
                 _guideEventHandled = value;
+                lSelectedItem.Click -= OnDropdownClick;
+                btnDropdown.Click -= OnDropdownClick;
                 if (value)
                 {
                     CloseDropDown();
                     btnDropdown.FlatAppearance.MouseDownBackColor = btnDropdown.BackColor;
                     btnDropdown.FlatAppearance.MouseOverBackColor = btnDropdown.BackColor;
-                    lSelectedItem.Click -= OnDropdownClick;
-                    btnDropdown.Click -= OnDropdownClick;
                 }
                 else
                 {

@@ -52,7 +52,8 @@ namespace DALLELOR.UI
         [Browsable(true)]
         public override string Text
         {
-            get { return _text; }
+            // Never null: Mono's X11 driver cannot create a window with a null caption.
+            get { return _text ?? string.Empty; }
             set
             {
                 _text = value;

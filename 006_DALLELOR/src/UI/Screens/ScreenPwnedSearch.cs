@@ -15,7 +15,6 @@ namespace DALLELOR.UI.Screens
     using DALLELOR.UI.ListView;
     using Microsoft.Win32;
     using Newtonsoft.Json.Linq;
-    using ScreenControls = MainWindow.ScreenControls;
     using Setup;
     using Util;
 
@@ -45,10 +44,10 @@ namespace DALLELOR.UI.Screens
 
         #region Panels and ProfilesView
         /// <summary>
-        /// Starts on the profiles list, so setting PanelVisible to PanelDarkWebProfiles before any
+        /// Starts on the profiles list, so setting PanelVisible to DarkWebProfiles before any
         /// other change does nothing.
         /// </summary>
-        public VisiblePanel CurrentVisiblePanel = VisiblePanel.PanelDarkWebProfiles;
+        public VisiblePanel CurrentVisiblePanel = VisiblePanel.DarkWebProfiles;
 
         private PanelDarkWebProfiles panelDarkWebProfiles1;
         private PanelDarkWebProfileSingleView panelDarkWebProfileSingleView;
@@ -56,12 +55,6 @@ namespace DALLELOR.UI.Screens
         #endregion
 
         public MainWindow Main { get; set; }
-
-        public enum VisiblePanel
-        {
-            PanelDarkWebProfiles,
-            PanelDarkWebProfileSingleView
-        };
 
         public VisiblePanel PanelVisible
         {
@@ -81,7 +74,6 @@ namespace DALLELOR.UI.Screens
             }
         }
 
-        public delegate void PanelVisibilityStateChangedEventHandler(VisiblePanel visiblePanel);
         public event PanelVisibilityStateChangedEventHandler PanelVisibilityChanged;
         private void PanelVisibilityStatePropertyChanged(VisiblePanel visiblePanel)
         {
@@ -523,7 +515,7 @@ namespace DALLELOR.UI.Screens
         {
             switch (visiblePanel)
             {
-                case VisiblePanel.PanelDarkWebProfiles:
+                case VisiblePanel.DarkWebProfiles:
                 {
                     // Main is touched only while it exists, is not disposed and has a handle.
                     // Otherwise the help image is left as it was.
@@ -557,7 +549,7 @@ namespace DALLELOR.UI.Screens
 
                 }
 
-                case VisiblePanel.PanelDarkWebProfileSingleView:
+                case VisiblePanel.DarkWebProfileSingle:
                 {
                     // Off the UI thread the change is marshalled and the case ends. On the UI
                     // thread the same checks guard the direct assignment below.
@@ -598,7 +590,7 @@ namespace DALLELOR.UI.Screens
             // Guide changes raised while another screen is current are ignored, so the controls
             // keep the state the last PwnedSearch guide step left. Main is non-null here because
             // this handler is only attached in the Load handler after its null check.
-            if (Main.ScreenQueue.Current != MainWindow.ScreenControls.PwnedSearch)
+            if (Main.ScreenQueue.Current != ScreenControls.PwnedSearch)
             {
                 return;
             }
