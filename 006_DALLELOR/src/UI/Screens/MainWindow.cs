@@ -236,7 +236,6 @@ namespace DALLELOR.UI.Screens
     public partial class MainWindow
     {
         public event ScanStateChangedEventHandler ScanStateChanged;
-        public delegate void ScanStateChangedEventHandler(DALLELOR.UI.Screens.MainWindow sender, ScanStates newState);
 
         public ScanStates ScanState
         {
