@@ -71,9 +71,10 @@ namespace DALLELOR.UI.Screens
         {
             // Mono's ShowDialog keeps the last answer, which a close by other means would return.
             DialogResult = DialogResult.None;
-            scrRegister.Visible = screen == ScreenControls.Register;
-            pnlPage.Visible = !scrRegister.Visible;
-            if (scrRegister.Visible)
+            var register = screen == ScreenControls.Register;
+            scrRegister.Visible = register;
+            pnlPage.Visible = !register;
+            if (register)
             {
                 scrRegister.UpdateGui();
                 return;
