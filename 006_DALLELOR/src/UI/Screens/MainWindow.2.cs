@@ -814,10 +814,10 @@ namespace DALLELOR.UI.Screens
             {
                 Screens[i].BringToFront();
                 Screens[i].Visible = (screenIndex == i);
-                // Header buttons are updated only for indexes up to the button count, excluding
+                // Header buttons are updated only for indexes below the button count, excluding
                 // Helpdesk, Status and Password. These screens leave the header selection as it
                 // was.
-                if (screenIndex <= HeaderButtons.Count && screenIndex != (int)ScreenControls.Helpdesk && screenIndex != (int)ScreenControls.Status && screenIndex != (int)ScreenControls.Password)
+                if (screenIndex < HeaderButtons.Count && screenIndex != (int)ScreenControls.Helpdesk && screenIndex != (int)ScreenControls.Status && screenIndex != (int)ScreenControls.Password)
                 {
                     foreach (var button in HeaderButtons)
                     {
@@ -839,7 +839,9 @@ namespace DALLELOR.UI.Screens
             // added to ScreenQueue.
             if (screen == ScreenControls.Register ||
                 screen == ScreenControls.Conect_with_your_internet ||
-                screen == ScreenControls.Purchase)
+                screen == ScreenControls.Purchase ||
+                screen == ScreenControls.BeforeClean ||
+                screen == ScreenControls.Closing)
             {
                 ShowOverlay(screen);
                 return;

@@ -216,7 +216,9 @@ namespace DALLELOR.UI.Screens
 
         #region Private
 
-        private OpacityWindowWpf.GuideMainMenu GuideMainMenu;
+        // Held as object: a field of a WPF type stops the class from loading where WPF is missing.
+        private OpacityWindowWpf.GuideMainMenu GuideMainMenu { get { return (OpacityWindowWpf.GuideMainMenu)_guideMainMenu; } set { _guideMainMenu = value; } }
+        private object _guideMainMenu;
         #endregion Private
 
         #endregion Properties
@@ -338,7 +340,8 @@ namespace DALLELOR.UI.Screens
     public partial class MainWindow
     {
         #region PowerBroadcastListener
-        private WindowInteropHelper _helper;
+        private WindowInteropHelper _helper { get { return (WindowInteropHelper)_interopHelper; } set { _interopHelper = value; } }
+        private object _interopHelper;
         /// <summary>
         /// A flags value of 0 tells RegisterPowerSettingNotification that the recipient is a window
         /// handle, so notifications arrive as window messages.
