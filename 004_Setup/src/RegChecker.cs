@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Net;
-using System.Text;
 using Newtonsoft.Json;
 using Util;
 
@@ -52,25 +50,12 @@ namespace Setup
         /// <summary>Asks the licence server to check the key, or to activate this copy with it.</summary>
         internal Tuple<KeyStatusEnum, long> Ask(string key, bool activate)
         {
-            var postBytes = Encoding.UTF8.GetBytes(string.Format("key={0}&labelid={1}&mac={2}&appver={3}&activate={4}",
-                WebUtility.UrlEncode(key), 10007, WebUtility.UrlEncode(Helper.ComputerId), Helper.VersionString, activate ? 1 : 0));
+            var form = string.Format("key={0}&labelid={1}&mac={2}&appver={3}&activate={4}",
+                WebUtility.UrlEncode(key), 10007, WebUtility.UrlEncode(Helper.ComputerId), Helper.VersionString, activate ? 1 : 0);
             try
             {
-                var request = WebRequest.Create(LabelSetup.LicenseLink);
-                request.Method = "POST";
-                request.Timeout = 10000;
-                request.ContentType = "application/x-www-form-urlencoded";
-                request.ContentLength = postBytes.Length;
-                using (var stream = request.GetRequestStream())
-                {
-                    stream.Write(postBytes, 0, postBytes.Length);
-                }
-                using (var response = request.GetResponse())
-                using (var reader = new StreamReader(response.GetResponseStream()))
-                {
-                    var answer = JsonConvert.DeserializeAnonymousType(reader.ReadToEnd(), new { Status = KeyStatusEnum.Ready, Expiration = -1L });
-                    return Tuple.Create(answer.Status, answer.Expiration);
-                }
+                var answer = JsonConvert.DeserializeAnonymousType(Helper.PostForm(LabelSetup.LicenseLink, form), new { Status = KeyStatusEnum.Ready, Expiration = -1L });
+                return Tuple.Create(answer.Status, answer.Expiration);
             }
             catch (WebException ex)
             {

@@ -42,7 +42,7 @@ namespace DALLELOR
             bool pass = (VpnUserConfigValues.Pass != null) ? !string.IsNullOrWhiteSpace(VpnUserConfigValues.Pass) : false;
             bool result = (VpnUserConfigValues.Result != null) ? !string.IsNullOrWhiteSpace(VpnUserConfigValues.Result) : false;
             Global.RemoteVpnConfig = true;
-            if (LoggerVpn.IsOpen) LoggerVpn.TraceMessage(" user: " + " pass: " + pass.ToString() + " result: " + result.ToString());
+            if (LoggerVpn.IsOpen) LoggerVpn.TraceMessage(" user: " + user.ToString() + " pass: " + pass.ToString() + " result: " + result.ToString());
           
         }
 

@@ -14,7 +14,6 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Xml;
 using DataReceivedEventArgs = System.Diagnostics.DataReceivedEventArgs;
-using Settings = DALLELOR.UI.Settings;
 using MenuItem = System.Windows.Forms.MenuItem;
 using DALLELOR.UI.Screens;
 using Util;
@@ -211,6 +210,10 @@ namespace DALLELOR
             _errorCallback = SdkErrorCallback;
             _errorCallback += _mainWindow.PopVpn.SdkErrorGroupCallback;
             _logCallback = SdkLog;
+            // Mono cannot hand a combined delegate to native code (it crashes), so the library
+            // gets a single delegate that calls each chain.
+            _statusCallback = _statusCallback.Invoke;
+            _errorCallback = _errorCallback.Invoke;
 
             _clusterList = SdkClustersListCallback;
 
@@ -605,6 +608,7 @@ namespace DALLELOR
             catch (Exception e)
             {
                 LoggerVpn.TraceMessageEx(e.Message, e.StackTrace);
+                ProcessVpnCtrl = null;
                 return false;
             }
         }

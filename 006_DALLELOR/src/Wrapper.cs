@@ -133,7 +133,8 @@ namespace DALLELOR
         {
             VPN_API_INITIALIZED,
             VPN_READY_TO_ACTIVATE,
-            VPN_CONFIGURING_STATE
+            VPN_CONFIGURING_STATE,
+            API_STATUS_CORE_READY
         }
 
         public enum VpnNetworkState

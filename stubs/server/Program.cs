@@ -32,6 +32,7 @@ namespace StubServer
         public System.Collections.Specialized.NameValueCollection Query;
         public System.Collections.Specialized.NameValueCollection Form;
         public string Body;
+        public string RemoteAddress;
     }
 
     /// <summary>An area's routes: path (without the leading slash) to handler.</summary>
@@ -87,7 +88,8 @@ namespace StubServer
                     Path = context.Request.Url.AbsolutePath.Trim('/'),
                     Query = context.Request.QueryString,
                     Form = HttpUtility.ParseQueryString(body),
-                    Body = body
+                    Body = body,
+                    RemoteAddress = context.Request.RemoteEndPoint.Address.ToString()
                 };
                 Func<Call, Reply> handler;
                 reply = Routes.TryGetValue(call.Path, out handler) ? handler(call) : Reply.NotFound();

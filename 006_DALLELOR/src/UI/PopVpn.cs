@@ -1060,12 +1060,6 @@ namespace DALLELOR.UI
                                 }
 
                                 var goodIpAddress = !string.IsNullOrWhiteSpace(ip);
-                                if (_vpnStates != null)
-                                {
-                                    // OnVpnStateChanged combines this flag with StateActivated to
-                                    // decide that the connection is up.
-                                    _vpnStates.UserInfoReceived = goodIpAddress;
-                                }
                                 LoggerVpn.TraceMessage(ip);
                                 if (goodIpAddress)
                                 {
@@ -1078,6 +1072,13 @@ namespace DALLELOR.UI
                                     {
                                         _manualResetUserInfo.Set();
                                     }
+                                }
+                                if (_vpnStates != null)
+                                {
+                                    // OnVpnStateChanged combines this flag with StateActivated to
+                                    // decide that the connection is up, reading the address set
+                                    // above.
+                                    _vpnStates.UserInfoReceived = goodIpAddress;
                                 }
 
                             }

@@ -27,7 +27,7 @@ using Console = System.Console;
 using Ctrl = System.Windows.Forms.Control;
 using Logger = Util.Logger;
 
-using static Wrapper;
+using static DALLELOR.Wrapper;
 
 namespace DALLELOR.UI.Screens
 {

@@ -769,7 +769,7 @@ namespace DALLELOR.UI.Screens {
 						Global.SystemEndSession = true;
 						// A block reason is set on the VPN control window and on this window, so
 						// Windows shows the wait text while the VPN closes.
-						_windowHandle = ProcessVpnCtrl.Handle;
+						_windowHandle = VpnClass.ProcessVpnCtrl?.MainWindowHandle ?? IntPtr.Zero;
 						if (_windowHandle != IntPtr.Zero)
 						{
 							ShutdownBlockReasonCreate(_windowHandle, Translation.Strings.PleaseWaitWhileTheApplicationShutdownTheVirtualPrivateNetworkConnection);
@@ -976,13 +976,15 @@ namespace DALLELOR.UI.Screens {
 				Cursor = Cursors.WaitCursor;
 			}
 
-			_ = PopVpn.PopulateList(VpnClass.Clusters);
-			_ = PopVpn.GetCurrentCluster();
+			PopVpn.PopulateList(VpnClass.Clusters);
+			PopVpn.GetCurrentCluster();
 			PopVpn.GetUserInfo();
 
 			start = DateTime.Now;
 			while (!PopVpn._vpnStates.UserInfoReceived && TimeoutNotExpiredMiliSeconds(start, 9999)) {
 				Cursor = Cursors.WaitCursor;
+				// The user info comes from the library's thread and is handed on through Invoke.
+				Application.DoEvents();
 			}
 			
 			Cursor = Cursors.Default;
@@ -1044,7 +1046,10 @@ namespace DALLELOR.UI.Screens {
 			}
 		}
 
-		public VpnClass.VpnClass VpnClass { get; }
+		public VpnClass VpnClass { get; }
+
+		/// <summary>Set by the VPN start-up thread when it ends; CloseVpn waits for it.</summary>
+		public ManualResetEvent VpnThreadFinishedEvent;
 
 		public void UpdateVpnAfterRegistration() {
 			Program.VpnRemoteConfigThread();
@@ -1094,6 +1099,16 @@ namespace DALLELOR.UI.Screens {
 			{
 				LoggerVpn.TraceMessage(e.Data);
 			}
+		}
+
+		private void ErrorDataReceivedFromVpnDriverStatusCheck(object sender, DataReceivedEventArgs e)
+		{
+			OutputDataFromVpnDriverStatusCheck(sender, e);
+		}
+
+		private void ProcessDriverCheck_Exited(object sender, EventArgs e)
+		{
+			LoggerVpn.TraceMessage("devcon exit code: " + ((Process)sender).ExitCode);
 		}
 	}
 }
