@@ -4,3 +4,6 @@
 #include <stddef.h>
 
 void *GetConsoleWindow(void) { return NULL; }
+
+/* There is no Windows shutdown order here: the level is accepted. */
+int SetProcessShutdownParameters(unsigned level, unsigned flags) { return 1; }

@@ -15,3 +15,10 @@ void *FindWindowW(const void *className, const void *windowName) { return NULL; 
 
 /* The X11 driver places the caret itself: the position is accepted and nothing else is done. */
 int SetCaretPos(int x, int y) { return 1; }
+
+/* Power-setting notifications: registering gives a handle; no power message is ever sent. */
+void *RegisterPowerSettingNotification(void *recipient, const void *guid, int flags) { return (void *)1; }
+
+/* No Windows shutdown to hold: the reason is accepted and dropped. */
+int ShutdownBlockReasonCreate(void *hWnd, const void *reason) { return 1; }
+int ShutdownBlockReasonDestroy(void *hWnd) { return 1; }

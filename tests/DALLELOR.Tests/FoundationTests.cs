@@ -58,6 +58,7 @@ namespace DALLELOR.Tests
         public void LocalSettingsKeepAValueAcrossRuns()
         {
             var before = LocalSettings.DefinitionsUpdateInterval;
+            var lastScan = LocalSettings.LastScanDate;
             try
             {
                 LocalSettings.DefinitionsUpdateInterval = 720;
@@ -70,6 +71,7 @@ namespace DALLELOR.Tests
             finally
             {
                 LocalSettings.DefinitionsUpdateInterval = before;
+                LocalSettings.LastScanDate = lastScan;
             }
         }
 

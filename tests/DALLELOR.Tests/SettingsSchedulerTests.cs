@@ -109,7 +109,7 @@ namespace DALLELOR.Tests
                     Setup.ScheduledTasks.CreatePushPopupTask(System.DateTime.Now, System.Guid.NewGuid().ToString(), ""i"", ""l"");
                     try { Setup.ScheduledTasks.Connect(); return 1; } catch (System.NotSupportedException) { }
                     System.GC.Collect(); System.GC.WaitForPendingFinalizers(); return 0; } }";
-                var options = new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll", Path.Combine(BinFolder, "DALLELOR.dll"), Path.Combine(BinFolder, "Microsoft.Win32.TaskScheduler.dll") }, exe) { GenerateExecutable = true };
+                var options = new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll", Path.Combine(BinFolder, "DALLELOR.exe"), Path.Combine(BinFolder, "Microsoft.Win32.TaskScheduler.dll") }, exe) { GenerateExecutable = true };
                 var result = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(options, source);
                 Assert.False(result.Errors.HasErrors, string.Join("\n", result.Errors.Cast<object>()));
 

@@ -1,8 +1,12 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading;
+using System.Windows.Forms;
+using DALLELOR.UI.Screens;
+using Setup;
 using Xunit;
 
 namespace DALLELOR.Tests
@@ -28,8 +32,73 @@ namespace DALLELOR.Tests
 
         public static string Url(string path) => $"http://127.0.0.1:{Port}/{path}";
 
+        private MainWindow _main;
+        public readonly System.Collections.Concurrent.ConcurrentBag<Exception> UiErrors = new System.Collections.Concurrent.ConcurrentBag<Exception>();
+        private Thread _ui;
+
+        /// <summary>
+        /// The program's main window as Program.Main builds and runs it, on a UI thread of its own,
+        /// made at the first use and shown until the collection ends.
+        /// </summary>
+        public MainWindow Main
+        {
+            get
+            {
+                if (_main != null) return _main;
+                var path = Environment.GetEnvironmentVariable("PATH") ?? "";
+                if (!path.Split(':').Contains(Helper.GetAssemblyFolder()))
+                    Environment.SetEnvironmentVariable("PATH", Helper.GetAssemblyFolder() + ":" + path);
+                // As Program.Main, an error on the UI thread is caught: here it is kept for the tests.
+                Application.ThreadException += (s, e) => UiErrors.Add(e.Exception);
+                var ready = new ManualResetEvent(false);
+                Exception failure = null;
+                _ui = new Thread(() =>
+                {
+                    try
+                    {
+                        _main = new MainWindow(new string[0]);
+                        _main.Shown += (s, e) => ready.Set();
+                        Application.Run(_main);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                        ready.Set();
+                    }
+                });
+                _ui.SetApartmentState(ApartmentState.STA);
+                _ui.IsBackground = true;
+                _ui.Start();
+                ready.WaitOne(120000);
+                if (failure != null) throw failure;
+                var start = DateTime.Now;
+                while (!_main.IsLoaded && (DateTime.Now - start).TotalSeconds < 60) Thread.Sleep(50);
+                return _main;
+            }
+        }
+
+        /// <summary>Runs the action on the main window's thread.</summary>
+        public void OnMain(Action action)
+        {
+            Main.Invoke(action);
+        }
+
+        public T OnMain<T>(Func<T> func)
+        {
+            return (T)Main.Invoke(func);
+        }
+
         public void Dispose()
         {
+            if (_main != null)
+            {
+                try
+                {
+                    _main.Invoke(new Action(_main.CloseUnconditionally));
+                    _ui.Join(70000);
+                }
+                catch (Exception) { }
+            }
             try
             {
                 _server.StandardInput.Close();

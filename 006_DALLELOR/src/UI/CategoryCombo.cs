@@ -38,7 +38,7 @@ namespace DALLELOR.UI
         [Description(@"Text")]
         public override string Text
         {
-            get => _text;
+            get => _text ?? string.Empty;
             set
             {
                

@@ -64,7 +64,7 @@ namespace DALLELOR.UI {
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Bindable(true)]
 		public override string Text {
-			get { return _text; }
+			get { return _text ?? string.Empty; }
 			set {
 				// Setting Text drops any count from the caption until IssueCount or Checked is
 				// next set.

@@ -16,7 +16,7 @@ namespace DALLELOR.UI
 
         public override string Text
 		{
-			get { return _text; }
+			get { return _text ?? string.Empty; }
 			set
 			{
 				_text = value;

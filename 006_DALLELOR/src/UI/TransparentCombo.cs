@@ -35,7 +35,7 @@ namespace DALLELOR.UI
         /// </summary>
         public override string Text
         {
-            get { return _text; }
+            get { return _text ?? string.Empty; }
             set
             {
                 _text = value;

@@ -204,7 +204,7 @@ namespace DALLELOR.UI.Screens
             {
                 var button = headerButtons[i];
                 button.BackColor = Color.Transparent;
-                button.Bounds = new Rectangle(2 + i * 128, 95, 126, 50);
+                button.Bounds = new Rectangle(2 + i * 128, 75, 126, 70);
                 button.Cursor = Cursors.Hand;
                 button.HoldPress = true;
                 button.ImageNormal = Resources.btn_main_color1_normal;

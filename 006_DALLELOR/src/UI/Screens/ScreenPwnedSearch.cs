@@ -271,20 +271,29 @@ namespace DALLELOR.UI.Screens
             panelDarkWebProfiles1.ResumeLayout(false);
             panelDarkWebProfiles1.PerformLayout();
 
-            panelDarkWebProfileSingleView = new PanelDarkWebProfileSingleView();
-            panelDarkWebProfileSingleView.SuspendLayout();
-            panelDarkWebProfileSingleView.BackColor = Color.Transparent;
-            panelDarkWebProfileSingleView.Font = new Font("Trebuchet MS", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            panelDarkWebProfileSingleView.Location = new Point(0, 0);
-            panelDarkWebProfileSingleView.Margin = new Padding(0);
-            panelDarkWebProfileSingleView.Name = "panelDarkWebProfileSingleView";
-            panelDarkWebProfileSingleView.Size = new Size(900, 405);
-            panelDarkWebProfileSingleView.TabIndex = 1;
-            panelDarkWebProfileSingleView.BackClicked += PanelDarkWebProfileSingleView_BackClicked;
-
-            Controls.Add(panelDarkWebProfileSingleView);
-            panelDarkWebProfileSingleView.ResumeLayout(false);
-            panelDarkWebProfileSingleView.PerformLayout();
+            // The single view hosts WPF text blocks; where WPF is missing (Mono) it cannot be
+            // created, and the screen goes on without it.
+            try
+            {
+                panelDarkWebProfileSingleView = new PanelDarkWebProfileSingleView();
+                panelDarkWebProfileSingleView.SuspendLayout();
+                panelDarkWebProfileSingleView.BackColor = Color.Transparent;
+                panelDarkWebProfileSingleView.Font = new Font("Trebuchet MS", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
+                panelDarkWebProfileSingleView.Location = new Point(0, 0);
+                panelDarkWebProfileSingleView.Margin = new Padding(0);
+                panelDarkWebProfileSingleView.Name = "panelDarkWebProfileSingleView";
+                panelDarkWebProfileSingleView.Size = new Size(900, 405);
+                panelDarkWebProfileSingleView.TabIndex = 1;
+                panelDarkWebProfileSingleView.BackClicked += PanelDarkWebProfileSingleView_BackClicked;
+    
+                Controls.Add(panelDarkWebProfileSingleView);
+                panelDarkWebProfileSingleView.ResumeLayout(false);
+                panelDarkWebProfileSingleView.PerformLayout();
+            }
+            catch (Exception ex)
+            {
+                Logger.Write("ScreenPwnedSearch: dark-web detail view not available", ex.Message);
+            }
 
             // Attached only after both panels exist, so PanelVisible changes made before this line
             // do not reach PanelStateChanged.
