@@ -21,6 +21,10 @@ namespace DALLELOR
 
         public static void ShowSplashScreen()
         {
+            // Mono's WinForms is not safe with a second UI thread: fontconfig aborts when both
+            // threads draw text at once, and every BackgroundWorker completion goes to the thread
+            // that made the first control. There the window starts without the splash.
+            if (Type.GetType("Mono.Runtime") != null) return;
             var form = new Form
             {
                 FormBorderStyle = FormBorderStyle.None,
