@@ -32,7 +32,8 @@ namespace DALLELOR.Tests
             Clear();
             foreach (var folder in new[] { Chrome, Edge, Firefox, Documents })
             {
-                // A folder of a real browser is never touched.
+                // What a stopped run left behind goes; a folder of a real browser is never touched.
+                if (File.Exists(folder + "/" + Marker)) Directory.Delete(folder, true);
                 if (Directory.Exists(folder) && !File.Exists(folder + "/" + Marker)) throw new InvalidOperationException(folder + " exists");
                 // What is made here goes again, from the first folder that was not there.
                 var made = folder;
