@@ -31,6 +31,7 @@ namespace DALLELOR
         private Timer _timer;
         private Timer _alertTimer;
         private bool _updateOnStartup;
+        private readonly MainWindow _main;
         private readonly ActionUpdateFinished _actionUpdateFinished;
 
         [DllImport("kernel32.dll", CharSet = CharSet.Unicode)]
