@@ -545,6 +545,7 @@ namespace DALLELOR.UI.Screens
             SetProcessShutdownParameters(1023, 1);
             RegisterForPowerNotifications();
             var dummy = Handle;                                 // Needed to prevent cross threading later
+            SafeBrowsing();
             btnStatus.IsPressed = true;
             OnHeadingClick(btnStatus, null);
             foreach (Ctrl ctrl in Screens)
