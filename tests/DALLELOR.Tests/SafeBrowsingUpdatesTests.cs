@@ -8,72 +8,51 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using DALLELOR.Translation;
+using DALLELOR.UI.Popups;
 using DALLELOR.UI.Screens;
 using Setup;
 using Update;
 using Xunit;
 
-namespace DALLELOR.UI.Screens
-{
-    /// <summary>
-    /// The members of MainWindow that SafeBrowsing calls, until MainWindow joins the build (issue
-    /// 14); SafeBrowsing.cs is compiled into the tests until then.
-    /// </summary>
-    public class MainWindow : Form
-    {
-        public bool IsAvDriverServiceRunning;
-        public int DefinitionUpdatesAsked;
-        public readonly List<bool> ButtonStates = new List<bool>();
-
-        public void SetSafeBrowsingButton(bool isActive, bool enable)
-        {
-            ButtonStates.Add(isActive);
-        }
-
-        public void UpdateSafeBrowsingDb()
-        {
-            DefinitionUpdatesAsked++;
-        }
-    }
-}
-
 namespace DALLELOR.Tests
 {
     /// <summary>
-    /// Definition updates through avupdate.dll's stand-in and the update server's, the web filter
-    /// loaded from the packs (stand-in WebFilter), and the application update check.
+    /// Safe browsing and definition updates as the main window starts them (its SafeBrowsingInstance
+    /// and UpdMng), through avupdate.dll's stand-in, the update server's and the stand-in WebFilter;
+    /// the application update check from the window's menu.
     /// </summary>
     [Collection("StubServer")]
     public class SafeBrowsingUpdatesTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
         private static readonly string[] Packs = { "1phishing.adb", "2malware.adb", "5fraud.adb" };
+        private readonly StubServerFixture _app;
+        private readonly MainWindow _main;
         private readonly bool _regged = LocalSettings.Regged, _safeBrowsing = LocalSettings.SafeBrowsing;
         private readonly int _interval = LocalSettings.DefinitionsUpdateInterval;
         private readonly DateTime _updateDate = LocalSettings.UpdateDate;
         private readonly string _server = Global.UpdateServerUrl;
-        private MainWindow _main;
 
-        public SafeBrowsingUpdatesTests()
+        public SafeBrowsingUpdatesTests(StubServerFixture app)
         {
-            Directory.Delete(Helper.WebFilterDatabase, true);
+            _app = app;
+            _main = app.Main;
             Helper.ErrorCanUpdateDefs = false;
-            Global.IsLabelConfigSaved = true;
-            typeof(SafeBrowsing).GetField("_webFilterDriver", Private).SetValue(null, null);
-            typeof(SafeBrowsing).GetField("_instance", Private).SetValue(null, null);
+            // The window loads the filter at its start: from the packs, or after downloading them.
+            Until(() => Sites() != null && Sites().Count == 9);
         }
 
         public void Dispose()
         {
-            ((SafeBrowsing)Static("_instance"))?.ShutDownWebFilter();
-            _main?.Dispose();
             Global.UpdateServerUrl = _server;
             Helper.ErrorCanUpdateDefs = false;
+            if (FilterRunning())
+                _main.SafeBrowsingInstance.SetBrowsingProtectionEnabled(false);
             LocalSettings.Regged = _regged;
             LocalSettings.SafeBrowsing = _safeBrowsing;
             LocalSettings.DefinitionsUpdateInterval = _interval;
             LocalSettings.UpdateDate = _updateDate;
-            Directory.Delete(Helper.WebFilterDatabase, true);
         }
 
         private static void Until(Func<bool> condition)
@@ -81,7 +60,6 @@ namespace DALLELOR.Tests
             var start = DateTime.Now;
             while (!condition() && Helper.TimeoutNotExpired(start, 30))
             {
-                Application.DoEvents();
                 Thread.Sleep(20);
             }
             Assert.True(condition());
@@ -97,6 +75,23 @@ namespace DALLELOR.Tests
             return typeof(SafeBrowsing).GetField(name, Private).GetValue(null);
         }
 
+        private static HashSet<string> Sites()
+        {
+            var filter = Static("_webFilterDriver");
+            return filter == null ? null : (HashSet<string>)Field(filter, "_sites");
+        }
+
+        private static bool FilterRunning()
+        {
+            var filter = Static("_webFilterDriver");
+            return (bool)filter.GetType().GetProperty("IsRunning").GetValue(filter);
+        }
+
+        private static string[] PackFiles(string folder)
+        {
+            return Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n).ToArray();
+        }
+
         private static void Post(string path, string body)
         {
             using (var client = new WebClient())
@@ -105,152 +100,121 @@ namespace DALLELOR.Tests
             }
         }
 
-        /// <summary>SafeBrowsing with MainWindow's start-up calls, the saved setting applied.</summary>
-        private SafeBrowsing StartSafeBrowsing()
+        private static void Click(Control control)
         {
-            _main = new MainWindow();
-            Assert.NotEqual(IntPtr.Zero, _main.Handle);
-            var safeBrowsing = SafeBrowsing.Instance;
-            safeBrowsing.SetMainWindow(_main);
-            safeBrowsing.PrepareDefinitionsForLoad(Helper.WebFilterDatabase, false);
-            return safeBrowsing;
+            typeof(Control).GetMethod("OnClick", Private).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the action and waits until the saved setting has been applied to the status screen's
+        /// switch (SetSafeBrowsingButton), which ends every load of the filter.
+        /// </summary>
+        private void AndSettingApplied(Action action)
+        {
+            var button = _main.scrStatus.btnSafeBrowsing;
+            _app.OnMain(() => button.ExtInstalled = false);
+            action();
+            Until(() => _app.OnMain(() => button.ExtInstalled));
+        }
+
+        /// <summary>Starts the action on the window's thread and answers the modal form of type T it opens.</summary>
+        private T Answer<T>(Action action, DialogResult answer) where T : Form
+        {
+            _main.BeginInvoke(action);
+            T form = null;
+            Until(() => (form = _app.OnMain(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible))) != null);
+            _app.OnMain(() => form.DialogResult = answer);
+            Until(() => _app.OnMain(() => !form.Visible));
+            return form;
         }
 
         [Fact]
-        public void DefinitionsUpdateDownloadsThePacksThenFindsNothingToUpdate()
+        public void AtStartTheWindowLoadsTheFilterFromThePacksAndBacksThemUp()
         {
-            var updater = new Updater();
-            var progress = new List<string>();
-            UpdateFinishedEventArgs finished = null;
-            updater.UpdateProgress += (s, e) => progress.Add(Path.GetFileName(e.FileName) + " " + e.PercentDone);
-            updater.UpdateFinished += (s, e) => finished = e;
-
-            Assert.True(updater.IsUpdateAvailable());
-            Assert.Equal(UpdateResult.Success, updater.UpdateDatabase(false));
-            Assert.True(finished.IsUpdated);
-            Assert.Equal(Packs, finished.Result.Keys.Select(Path.GetFileName).OrderBy(n => n));
-            Assert.All(finished.Result.Values, r => Assert.Equal(UpdateResult.Success, r));
-            Assert.Contains("5fraud.adb 100", progress);
-            Assert.Equal(Packs, Directory.GetFiles(Helper.WebFilterDatabase).Select(Path.GetFileName).OrderBy(n => n));
-
-            var again = new Updater();
-            again.UpdateFinished += (s, e) => finished = e;
-            Assert.False(again.IsUpdateAvailable());
-            Assert.Equal(UpdateResult.NothingToUpdate, again.UpdateDatabase(false));
-            Assert.False(finished.IsUpdated || finished.IsError);
+            Assert.Same(SafeBrowsing.Instance, _main.SafeBrowsingInstance);
+            Assert.NotNull(_main.UpdMng);
+            Assert.False(Directory.Exists(Helper.WebFilterDatabaseUnpacked));
+            Assert.Equal(Packs, PackFiles(Path.Combine(Helper.WebFilterDatabase, "12-7-30")));
         }
 
         [Fact]
-        public void AnUnreachableUpdateServerFinishesWithAnError()
+        public void ADefinitionsUpdateDownloadsThePacksAndReloadsTheFilterThenFindsNothingToUpdate()
+        {
+            Directory.Delete(Helper.WebFilterDatabase, true);
+            var run = typeof(UpdateManager).GetMethod("OnTimeElapsed", Private);
+
+            AndSettingApplied(() => run.Invoke(_main.UpdMng, new object[] { null, null }));
+            Assert.True(DateTime.Now - LocalSettings.UpdateDate < TimeSpan.FromMinutes(1));
+            Assert.Equal(Packs, PackFiles(Helper.WebFilterDatabase));
+            Assert.Equal(Packs, PackFiles(Path.Combine(Helper.WebFilterDatabase, "12-7-30")));
+
+            var before = LocalSettings.UpdateDate = DateTime.Now.AddDays(-1);
+            run.Invoke(_main.UpdMng, new object[] { null, null });
+            Assert.Equal(before, LocalSettings.UpdateDate);
+        }
+
+        [Fact]
+        public void AnUnreachableServerSetsTheAlertStateWhoseRunDownloadsEverythingAndReturnsToTheInterval()
         {
             Global.UpdateServerUrl = "http://127.0.0.1:1/update/definitions";
-            var updater = new Updater();
-            UpdateFinishedEventArgs finished = null;
-            updater.UpdateFinished += (s, e) => finished = e;
+            _main.UpdateSafeBrowsingDb();
+            Until(() => Helper.ErrorCanUpdateDefs);
 
-            Assert.Equal(UpdateResult.Error, updater.UpdateDatabase(false));
-            Assert.True(finished.IsError);
-            Assert.False(finished.IsUpdated);
-        }
-
-        [Fact]
-        public void AScheduledRunUpdatesTheDefinitionsAndCallsBackOnlyWhenSomethingChanged()
-        {
-            LocalSettings.UpdateDate = DateTime.Now;
-            var calls = new List<bool>();
-            using (var manager = new UpdateManager(calls.Add))
-            {
-                var run = typeof(UpdateManager).GetMethod("OnTimeElapsed", Private);
-                run.Invoke(manager, new object[] { null, null });
-                Assert.Equal(new[] { true }, calls);
-                Assert.True(DateTime.Now - LocalSettings.UpdateDate < TimeSpan.FromMinutes(1));
-                Assert.True(File.Exists(Path.Combine(Helper.WebFilterDatabase, Packs[0])));
-
-                run.Invoke(manager, new object[] { null, null });
-                Assert.Single(calls);
-            }
-        }
-
-        [Fact]
-        public void AfterAFailedDownloadTheAlertStateDownloadsEverythingAndReturnsToTheInterval()
-        {
-            LocalSettings.DefinitionsUpdateInterval = 720;
-            LocalSettings.UpdateDate = DateTime.Now;
-            new Updater().UpdateDatabase(false);
-            var calls = new List<bool>();
-            using (var manager = new UpdateManager(calls.Add))
-            {
-                typeof(UpdateManager).GetMethod("OnAlertTimeElapsed", Private).Invoke(manager, new object[] { null, null });
-                Assert.Empty(calls);
-
-                Helper.ErrorCanUpdateDefs = true;
-                typeof(UpdateManager).GetMethod("OnAlertTimeElapsed", Private).Invoke(manager, new object[] { null, null });
-                Assert.Equal(new[] { true }, calls);
-                Assert.False(Helper.ErrorCanUpdateDefs);
-                var timer = (System.Timers.Timer)Field(manager, "_timer");
-                Assert.Equal(720 * 60000, timer.Interval);
-                Assert.True(timer.Enabled);
-                Assert.True(((System.Timers.Timer)Field(manager, "_alertTimer")).Enabled);
-            }
+            Global.UpdateServerUrl = _server;
+            var manager = _main.UpdMng;
+            AndSettingApplied(() => typeof(UpdateManager).GetMethod("OnAlertTimeElapsed", Private).Invoke(manager, new object[] { null, null }));
+            Assert.False(Helper.ErrorCanUpdateDefs);
+            var timer = (System.Timers.Timer)Field(manager, "_timer");
+            Assert.Equal((int)Field(manager, "_updateInterval") * 60000, timer.Interval);
+            Assert.True(timer.Enabled);
+            Assert.True(((System.Timers.Timer)Field(manager, "_alertTimer")).Enabled);
         }
 
         [Fact]
         public void TheIntervalSettingChangesTheTimerUnlessTheStartUpRunIsPending()
         {
-            LocalSettings.DefinitionsUpdateInterval = 360;
-            LocalSettings.UpdateDate = DateTime.Now;
-            using (var manager = new UpdateManager(r => { }))
+            var manager = _main.UpdMng;
+            var timer = (System.Timers.Timer)Field(manager, "_timer");
+            var pending = manager.GetType().GetField("_updateOnStartup", Private);
+            var wasPending = pending.GetValue(manager);
+            var interval = timer.Interval;
+            try
             {
-                var timer = (System.Timers.Timer)Field(manager, "_timer");
-                Assert.Equal(360 * 60000, timer.Interval);
-                LocalSettings.DefinitionsUpdateInterval = 1440;
+                // As the settings screen's Apply passes the new interval on.
+                pending.SetValue(manager, false);
+                LocalSettings.DefinitionsUpdateInterval = (int)Field(manager, "_updateInterval") == 1440 ? 720 : 1440;
                 manager.OnChanged();
-                Assert.Equal(1440 * 60000, timer.Interval);
+                Assert.Equal(LocalSettings.DefinitionsUpdateInterval * 60000, timer.Interval);
                 Assert.True(timer.Enabled);
-            }
 
-            // Last update longer ago than the interval: the first run comes after 15 minutes.
-            LocalSettings.UpdateDate = DateTime.Now.AddDays(-2);
-            using (var manager = new UpdateManager(r => { }))
-            {
-                var timer = (System.Timers.Timer)Field(manager, "_timer");
-                LocalSettings.DefinitionsUpdateInterval = 720;
+                pending.SetValue(manager, true);
+                var changed = timer.Interval;
+                LocalSettings.DefinitionsUpdateInterval = 360;
                 manager.OnChanged();
-                Assert.Equal(900000, timer.Interval);
+                Assert.Equal(changed, timer.Interval);
+            }
+            finally
+            {
+                LocalSettings.DefinitionsUpdateInterval = _interval;
+                manager.OnChanged();
+                pending.SetValue(manager, wasPending);
+                timer.Interval = interval;
             }
         }
 
         [Fact]
-        public void PacksAreUnpackedLoadedIntoTheFilterAndBackedUp()
+        public void WithoutPacksTheBackupIsRestoredAndWithoutOneTheDefinitionsAreDownloaded()
         {
-            new Updater().UpdateDatabase(false);
-            LocalSettings.Regged = false;
-            LocalSettings.SafeBrowsing = true;
+            var safeBrowsing = _main.SafeBrowsingInstance;
+            Directory.Delete(Helper.WebFilterDatabase, true);
+            AndSettingApplied(() => safeBrowsing.PrepareDefinitionsForLoad(Helper.WebFilterDatabase, false));
+            Assert.Equal(Packs, PackFiles(Helper.WebFilterDatabase));
 
-            StartSafeBrowsing();
-
-            // The start-up apply keeps an unregistered copy unprotected.
-            Until(() => _main.ButtonStates.Count == 1);
-            Assert.False(LocalSettings.SafeBrowsing);
-            Assert.False(Directory.Exists(Helper.WebFilterDatabaseUnpacked));
-            var backup = Path.Combine(Helper.WebFilterDatabase, "12-7-30");
-            Assert.Equal(Packs, Directory.GetFiles(backup).Select(Path.GetFileName).OrderBy(n => n));
-            Assert.Equal(3 + 2 + 4, ((HashSet<string>)Field(Static("_webFilterDriver"), "_sites")).Count);
-        }
-
-        [Fact]
-        public void WithoutPacksTheBackupIsRestoredAndWithoutOneAnUpdateIsAsked()
-        {
-            var safeBrowsing = StartSafeBrowsing();
-            Assert.Equal(1, _main.DefinitionUpdatesAsked);
-
-            new Updater().UpdateDatabase(false);
-            SafeBrowsing.ConditionalDefsBackup(Helper.WebFilterDatabase);
+            var before = LocalSettings.UpdateDate = DateTime.Now.AddDays(-1);
             foreach (var pack in Packs) File.Delete(Path.Combine(Helper.WebFilterDatabase, pack));
-            safeBrowsing.PrepareDefinitionsForLoad(Helper.WebFilterDatabase, false);
-            Assert.Equal(1, _main.DefinitionUpdatesAsked);
-            Assert.Equal(Packs, Directory.GetFiles(Helper.WebFilterDatabase).Select(Path.GetFileName).OrderBy(n => n));
-            Until(() => _main.ButtonStates.Count == 1);
+            AndSettingApplied(() => safeBrowsing.PrepareDefinitionsForLoad(Helper.WebFilterDatabase, false));
+            Assert.Equal(Packs, PackFiles(Helper.WebFilterDatabase));
+            Assert.Equal(before, LocalSettings.UpdateDate);
         }
 
         /// <summary>A pack as the update server builds one, its zip holding the entry.</summary>
@@ -281,59 +245,51 @@ namespace DALLELOR.Tests
         [Fact]
         public void PacksNamedWrongOrReachingOutsideTheFolderAreDeletedAndNotLoaded()
         {
-            new Updater().UpdateDatabase(false);
             WritePack("9escape.adb", "../../escaped.txt");
             WritePack("misnamed.adb", "bad.txt");
 
-            StartSafeBrowsing();
-
-            Until(() => _main.ButtonStates.Count == 1);
-            Assert.False(File.Exists(Path.Combine(Helper.WebFilterDatabase, "9escape.adb")));
-            Assert.False(File.Exists(Path.Combine(Helper.WebFilterDatabase, "misnamed.adb")));
+            AndSettingApplied(() => _main.SafeBrowsingInstance.PrepareDefinitionsForLoad(Helper.WebFilterDatabase, false));
+            Assert.Equal(Packs, Directory.GetFiles(Helper.WebFilterDatabase, "*.adb").Select(Path.GetFileName).OrderBy(n => n));
             Assert.False(File.Exists(Path.Combine(Helper.DocumentsFolder, "escaped.txt")));
-            Assert.DoesNotContain("bad.example", (HashSet<string>)Field(Static("_webFilterDriver"), "_sites"));
+            Assert.DoesNotContain("bad.example", Sites());
+            Assert.Equal(9, Sites().Count);
         }
 
         [Fact]
-        public void TheSwitchProtectsARegisteredCopyOnlyAndTheSettingFollows()
+        public void TheSwitchProtectsARegisteredCopyOnlyAndTheSettingFollowsThroughUpdates()
         {
-            new Updater().UpdateDatabase(false);
+            var button = _main.scrStatus.btnSafeBrowsing;
             LocalSettings.SafeBrowsing = false;
             LocalSettings.Regged = false;
-            var safeBrowsing = StartSafeBrowsing();
-            Until(() => _main.ButtonStates.Count == 1);
 
-            // As MainWindow.OnSwitchSafeBrowsingClick switches.
-            Func<bool> click = () =>
-            {
-                LocalSettings.SafeBrowsing = !LocalSettings.SafeBrowsing;
-                return safeBrowsing.SetBrowsingProtectionEnabled(LocalSettings.SafeBrowsing && LocalSettings.Regged);
-            };
-            Assert.False(click());
+            // Unregistered: the switch offers the upgrade and changes nothing.
+            Answer<OverlayWindow>(() => Click(button), DialogResult.Cancel);
             Assert.False(LocalSettings.SafeBrowsing);
 
             LocalSettings.Regged = true;
-            Assert.True(click());
+            _app.OnMain(() => Click(button));
             Assert.True(LocalSettings.SafeBrowsing);
+            Assert.True(FilterRunning());
+            Assert.False(_app.OnMain(() => button.State));
 
             // A definitions update reloads the filter (MainWindow.OnUpdateFinished): it stays on.
-            safeBrowsing.PrepareDefinitionsForLoad(Helper.WebFilterDatabase, false);
-            Until(() => _main.ButtonStates.Count == 4);
+            AndSettingApplied(() => typeof(MainWindow).GetMethod("OnUpdateFinished", Private).Invoke(_main, new object[] { true }));
             Assert.True(LocalSettings.SafeBrowsing);
+            Assert.True(FilterRunning());
 
-            Assert.False(click());
+            _app.OnMain(() => Click(button));
             Assert.False(LocalSettings.SafeBrowsing);
-            Assert.Equal(new[] { false, false, true, true, false }, _main.ButtonStates);
+            Assert.False(FilterRunning());
+            Assert.True(_app.OnMain(() => button.State));
+            Assert.Empty(_app.UiErrors);
         }
 
         [Fact]
         public void ADriverErrorOrAnotherProgramsRequestSwitchesProtectionOff()
         {
-            new Updater().UpdateDatabase(false);
-            LocalSettings.SafeBrowsing = true;
+            var safeBrowsing = _main.SafeBrowsingInstance;
             LocalSettings.Regged = true;
-            var safeBrowsing = StartSafeBrowsing();
-            Until(() => _main.ButtonStates.Count == 1 && LocalSettings.SafeBrowsing);
+            Assert.True(safeBrowsing.SetBrowsingProtectionEnabled(LocalSettings.SafeBrowsing = true));
 
             ((Delegate)Static("_exceptionDelegate")).DynamicInvoke("driver failed");
             Assert.False(LocalSettings.SafeBrowsing);
@@ -346,17 +302,24 @@ namespace DALLELOR.Tests
         [Fact]
         public void CheckForUpdateSaysUpToDateOrOffersTheNewerVersion()
         {
+            var state = _main.ScanStatesCurrent;
+            _app.OnMain(() => _main.ScanStatesCurrent = ScanStates.Done);
             try
             {
-                Assert.False(LocalSettings.UpdateAvailable(true));
+                var upToDate = Answer<MessageDialog>(() => _main.OnUpdateClick(null, null), DialogResult.OK);
+                Assert.Equal(string.Format(Strings.BaseForm_UpdateApp_PC_Registry_Shield_is_up_to_date, LabelSetup.LabelName), ((Label)Field(upToDate, "lMessage")).Text);
+
                 Post("update/app/latest", "9.0.0.0");
-                Assert.True(LocalSettings.UpdateAvailable(true));
+                var found = Answer<MessageDialog>(() => _main.OnUpdateClick(null, null), DialogResult.Yes);
+                Assert.Equal(string.Format(Strings.BaseForm_UpdateApp_Update_found__do_you_want_to_update_PC_Registry_Shield, LabelSetup.LabelName), ((Label)Field(found, "lMessage")).Text);
                 // No updater program beside this one here: the program keeps running.
-                Assert.False(LocalSettings.Update("/checknow", true));
+                Assert.False(_app.OnMain(() => _main.IsDisposed));
+                Assert.Empty(_app.UiErrors);
             }
             finally
             {
                 Post("update/app/latest", "");
+                _app.OnMain(() => _main.ScanStatesCurrent = state);
             }
         }
     }

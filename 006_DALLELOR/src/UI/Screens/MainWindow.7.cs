@@ -190,9 +190,10 @@ namespace DALLELOR.UI.Screens
             if (_notify?.Icon != null)
             {
                 // Hidden before disposal so the tray entry goes away. Nulling the field turns
-                // later ShowNotify and DisposeIcon calls into no-ops for the icon.
+                // later ShowNotify and DisposeIcon calls into no-ops for the icon. Under Mono, hiding
+                // raises BalloonTipClosed, whose handler has disposed the icon already.
                 _notify.Visible = false;
-                _notify.Dispose();
+                _notify?.Dispose();
                 _notify = null;
             }
 
