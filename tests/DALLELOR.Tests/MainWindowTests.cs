@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DALLELOR.UI.Popups;
 using DALLELOR.UI.Screens;
+using Perpetuum;
 using Setup;
 using Xunit;
 
@@ -74,9 +75,10 @@ namespace DALLELOR.Tests
         /// <summary>Waits for the modal dialog of type T on the main window's thread and closes it with the result.</summary>
         private void CloseDialog<T>(DialogResult result) where T : Form
         {
-            Assert.True(WaitFor(() => Application.OpenForms.OfType<T>().Any(f => f.Visible && f.Modal)));
-            _app.OnMain(() => Application.OpenForms.OfType<T>().First(f => f.Visible && f.Modal).DialogResult = result);
-            Assert.True(WaitFor(() => !Application.OpenForms.OfType<T>().Any(f => f.Visible)));
+            T dialog = null;
+            Assert.True(WaitFor(() => (dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal)) != null), typeof(T).Name + " opens");
+            _app.OnMain(() => dialog.DialogResult = result);
+            Assert.True(WaitFor(() => !dialog.Visible), typeof(T).Name + " closes");
         }
 
         private bool InTray()
@@ -119,6 +121,149 @@ namespace DALLELOR.Tests
             main.BeginInvoke((Action)(() => Private<ToolStripMenuItem>("toolStripMenuItemLiceseInformation").PerformClick()));
             CloseDialog<PopAbout>(DialogResult.OK);
             _app.OnMain(() => help.Close());
+            _app.OnMain(() => main.ShowScreen(ScreenControls.Status));
+            Assert.Empty(_app.UiErrors);
+        }
+
+        /// <summary>Hands the command on as a second start does and waits until the running copy has run it.</summary>
+        private void Command(string command)
+        {
+            CommandWatcher.CreateCommand(command);
+            var folder = Path.Combine(Helper.DocumentsFolder, "commands");
+            Assert.True(WaitFor(() => Directory.GetFiles(folder, "*.cmd").Length == 0));
+            _app.OnMain(() => { });
+        }
+
+        private static readonly PropertyInfo[] ScanSettings = typeof(LocalSettings).GetProperties(BindingFlags.Public | BindingFlags.Static)
+            .Where(p => p.Name.StartsWith("Scan") && p.PropertyType == typeof(bool) || p.Name == "LocalDocuments").ToArray();
+
+        private bool[] SavedScanSettings()
+        {
+            return ScanSettings.Select(p => (bool)p.GetValue(null)).ToArray();
+        }
+
+        private void RestoreScanSettings(bool[] saved)
+        {
+            for (var i = 0; i < saved.Length; i++) ScanSettings[i].SetValue(null, saved[i]);
+        }
+
+        private bool ScanDone()
+        {
+            return _app.Main.ScanState == ScanStates.Done;
+        }
+
+        [Fact]
+        public void SecondStartCommandsShowTheWindowAndStartScans()
+        {
+            var main = _app.Main;
+            var saved = SavedScanSettings();
+            try
+            {
+                // No arguments: "show" brings the copy in the tray back.
+                ToTray();
+                Command("show");
+                Assert.True(WaitFor(Restored));
+
+                // "startscan" scans with the user's selection, from the tray too.
+                ToTray();
+                Command("startscan");
+                Assert.True(WaitFor(() => main.Visible && main.ScanState != ScanStates.Canceled));
+                Assert.True(WaitFor(ScanDone, 120));
+                Assert.Equal((int)ScreenControls.Status, VisibleScreen());
+
+                // "schedc:<mask>" scans exactly the areas of the mask.
+                Command("schedc:" + (uint)(BrowsingDataTypes.Cookies | BrowsingDataTypes.Logins));
+                Assert.True(WaitFor(ScanDone, 120));
+                var engine = main.Engine;
+                Assert.Equal(engine.CookieScanners.Concat(engine.UserPassScanners).OrderBy(s => s.GetHashCode()),
+                    _app.OnMain(() => engine.AllScanners.Where(s => s.Checked).OrderBy(s => s.GetHashCode()).ToArray()));
+                Assert.True(LocalSettings.ScanChromeCookies && LocalSettings.ScanFirefoxUserPass);
+                Assert.False(LocalSettings.ScanChrome || LocalSettings.ScanChromeProfiles || LocalSettings.LocalDocuments);
+            }
+            finally
+            {
+                RestoreScanSettings(saved);
+            }
+            Assert.Empty(_app.UiErrors);
+        }
+
+        [Fact]
+        public void CommandsAreDroppedDuringAForcedUpdateAndSchedcNeedsAnIdleWindowAndANumber()
+        {
+            var main = _app.Main;
+            var saved = SavedScanSettings();
+            var forceUpdate = typeof(MainWindow).GetField("_forceUpdate", BindingFlags.NonPublic | BindingFlags.Instance);
+            var state = _app.OnMain(() => main.ScanState);
+            try
+            {
+                ToTray();
+                _app.OnMain(() => forceUpdate.SetValue(main, true));
+                Command("show");
+                Assert.True(_app.OnMain(InTray));
+                _app.OnMain(() => forceUpdate.SetValue(main, false));
+                Command("show");
+                Assert.True(WaitFor(Restored));
+
+                var mask = "schedc:" + (uint)BrowsingDataTypes.Cookies;
+                foreach (var refused in new[] { ScanStates.InProgress, ScanStates.Initial })
+                {
+                    _app.OnMain(() => main.ScanStatesCurrent = refused);
+                    Command(mask);
+                    Assert.Equal(refused, _app.OnMain(() => main.ScanState));
+                }
+                _app.OnMain(() => main.ScanStatesCurrent = state);
+                Command("schedc:cookies");
+                Command("schedc");
+                Assert.Equal(state, _app.OnMain(() => main.ScanState));
+                Assert.Equal(saved, SavedScanSettings());
+            }
+            finally
+            {
+                _app.OnMain(() => forceUpdate.SetValue(main, false));
+                _app.OnMain(() => main.ScanStatesCurrent = state);
+                RestoreScanSettings(saved);
+            }
+            Assert.Empty(_app.UiErrors);
+        }
+
+        private static T Page<T>(OverlayWindow overlay, string name)
+        {
+            return (T)typeof(OverlayWindow).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(overlay);
+        }
+
+        [Fact]
+        public void ShowScreenOpensTheOverlayPagesAndPressesTheHeaderButtonOfSubScreens()
+        {
+            var main = _app.Main;
+            var overlay = main.Overlay;
+            // Register, Purchase, BeforeClean and Closing open as overlay pages, not as screens.
+            foreach (var page in new[] { ScreenControls.Register, ScreenControls.Purchase, ScreenControls.BeforeClean, ScreenControls.Closing })
+            {
+                main.BeginInvoke((Action)(() => main.ShowScreen(page)));
+                Assert.True(WaitFor(() => overlay.Visible), page + " opens");
+                Assert.True(WaitFor(() => Page<Control>(overlay, "scrRegister").Visible == (page == ScreenControls.Register)
+                    && Page<Control>(overlay, "btnExit").Visible == (page == ScreenControls.Closing), 5), page + " page");
+                Assert.Equal((int)ScreenControls.Status, VisibleScreen());
+                if (page == ScreenControls.BeforeClean)
+                {
+                    // Activate (No) opens the Register page next.
+                    _app.OnMain(() => Click(Page<Control>(overlay, "btnActivate")));
+                    Assert.True(WaitFor(() => overlay.Visible && Page<Control>(overlay, "scrRegister").Visible), "Register after Activate");
+                }
+                CloseDialog<OverlayWindow>(page == ScreenControls.Closing ? DialogResult.Retry : DialogResult.Cancel);
+            }
+            // Exit on the Closing page sends the window to the tray (ExitOnClose is off).
+            Assert.True(WaitFor(InTray), "tray after Exit");
+            _app.OnMain(() => main.SetWindowMinimized(false));
+            Assert.True(WaitFor(Restored));
+
+            var pressed = new[] { (ScreenControls.Profile2, 2), (ScreenControls.FilesManager, 4), (ScreenControls.CredentialsManager, 1), (ScreenControls.ScreenRecords, 3) };
+            foreach (var (screen, button) in pressed)
+            {
+                _app.OnMain(() => main.ShowScreen(screen));
+                Assert.Equal((int)screen, VisibleScreen());
+                Assert.Equal(new[] { button }, _app.OnMain(() => Enumerable.Range(0, main.HeaderButtons.Count).Where(i => main.HeaderButtons[i].IsPressed).ToArray()));
+            }
             _app.OnMain(() => main.ShowScreen(ScreenControls.Status));
             Assert.Empty(_app.UiErrors);
         }

@@ -815,9 +815,9 @@ namespace DALLELOR.UI.Screens
                 Screens[i].BringToFront();
                 Screens[i].Visible = (screenIndex == i);
                 // Header buttons are updated only for indexes below the button count, excluding
-                // Helpdesk, Status and Password. These screens leave the header selection as it
-                // was.
-                if (screenIndex < HeaderButtons.Count && screenIndex != (int)ScreenControls.Helpdesk && screenIndex != (int)ScreenControls.Status && screenIndex != (int)ScreenControls.Password)
+                // Helpdesk, Status, Password and Profile2. These screens leave the header selection
+                // as it was.
+                if (screenIndex < HeaderButtons.Count && screenIndex != (int)ScreenControls.Helpdesk && screenIndex != (int)ScreenControls.Status && screenIndex != (int)ScreenControls.Password && screenIndex != (int)ScreenControls.Profile2)
                 {
                     foreach (var button in HeaderButtons)
                     {
