@@ -267,5 +267,73 @@ namespace DALLELOR.Tests
             _app.OnMain(() => main.ShowScreen(ScreenControls.Status));
             Assert.Empty(_app.UiErrors);
         }
+
+        [Fact]
+        public void TrayCommandsShowTheirPopupsWhenTheirConditionsHold()
+        {
+            var main = _app.Main;
+            var scanned = LocalSettings.IsScanPerformed;
+            var regged = LocalSettings.Regged;
+            var askPassword = LocalSettings.VaultAskPassword;
+            Assert.True(WaitFor(() => main.LabelConfiguration != null));
+            var days = main.LabelConfiguration.WillExpireInDays;
+            var logins = main.Engine.ChromeUserPassScanner.Logins;
+            try
+            {
+                // "popup": the first-scan reminder, from the tray before any scan; OK opens Status.
+                LocalSettings.IsScanPerformed = false;
+                ToTray();
+                Command("popup");
+                CloseDialog<PopUp>(DialogResult.OK);
+                Assert.True(WaitFor(Restored));
+                Assert.Equal((int)ScreenControls.Status, VisibleScreen());
+
+                // "renew": registered with 0-14 days left, from the tray; Yes opens Status.
+                LocalSettings.Regged = true;
+                main.LabelConfiguration.WillExpireInDays = 14;
+                ToTray();
+                Command("renew");
+                CloseDialog<SplashRenew>(DialogResult.Yes);
+                Assert.True(WaitFor(Restored));
+
+                // "splash" needs found items and the tray; "recentpopup" found logins.
+                _app.OnMain(() => logins.Add(new Util.Browser.Login { Url = "https://example.com/", UserName = "user" }));
+                ToTray();
+                Command("splash");
+                CloseDialog<SplashForm>(DialogResult.Cancel);
+                Assert.True(_app.OnMain(InTray));
+                Command("recentpopup");
+                var popup = Private<RecentLoginsPopup>("_recentLoginsPopup");
+                Assert.True(WaitFor(() => popup.Visible));
+                _app.OnMain(() => ((Button)popup.Controls.Find("btnClose", true)[0]).PerformClick());
+                Assert.True(WaitFor(() => !popup.Visible));
+                Assert.True(_app.OnMain(InTray));
+
+                // "contextmenu": a refused vault prompt removes the queued files.
+                LocalSettings.VaultAskPassword = true;
+                var queue = Path.Combine(Helper.DocumentsFolder, "queue.txt");
+                File.WriteAllText(queue, "/tmp/file.txt");
+                Command("contextmenu");
+                Assert.False(File.Exists(queue));
+
+                // "exportuninstall" only sets its flag; "decrypt" and "decryptuninstall" have no case.
+                Command("decrypt");
+                Command("decryptuninstall");
+                Command("exportuninstall");
+                Assert.Equal(new[] { false, false, true }, new[] { "_decrypt", "_decryptuninstall", "_exportLogins" }.Select(Private<bool>).ToArray());
+            }
+            finally
+            {
+                _app.OnMain(() => logins.Clear());
+                typeof(MainWindow).GetField("_exportLogins", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, false);
+                main.LabelConfiguration.WillExpireInDays = days;
+                LocalSettings.Regged = regged;
+                LocalSettings.IsScanPerformed = scanned;
+                LocalSettings.VaultAskPassword = askPassword;
+                _app.OnMain(() => main.SetWindowMinimized(false));
+                Assert.True(WaitFor(Restored));
+            }
+            Assert.Empty(_app.UiErrors);
+        }
     }
 }
