@@ -14,13 +14,27 @@ namespace DALLELOR.Tests
 {
     /// <summary>The main window as Program.Main builds and runs it.</summary>
     [Collection("StubServer")]
-    public class MainWindowTests
+    public class MainWindowTests : IDisposable
     {
         private readonly StubServerFixture _app;
+
+        /// <summary>
+        /// Mono hands WinForms completions (BackgroundWorker's) to the thread that made the
+        /// process's first control; during each test the main window's thread takes them, as the
+        /// program's one UI thread does (the toast popups wait for theirs).
+        /// </summary>
+        private static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+        private readonly object _invokeControl = InvokeControl.GetValue(null);
 
         public MainWindowTests(StubServerFixture app)
         {
             _app = app;
+            InvokeControl.SetValue(null, app.Main);
+        }
+
+        public void Dispose()
+        {
+            InvokeControl.SetValue(null, _invokeControl);
         }
 
         private static void Click(Control control)
@@ -334,6 +348,22 @@ namespace DALLELOR.Tests
                 Assert.True(WaitFor(Restored));
             }
             Assert.Empty(_app.UiErrors);
+        }
+
+        [Fact]
+        public void ARestartedStartEndsTheCopyNamedInItsArguments()
+        {
+            // Program.Main's own steps for "restarted pid/<id>/": the id between the slashes, then
+            // IsAppClosed waits up to 5 s for that copy and kills it.
+            using (var copy = Process.Start(new ProcessStartInfo("sleep", "60") { UseShellExecute = false }))
+            {
+                var args = ("restarted pid/" + copy.Id + "/ startscan").Split(' ');
+                Assert.True(Util.StringExtensions.ContainsNekiDio(args, "restarted"));
+                var pid = Util.StringExtensions.ExtractString(args.First(a => a.Contains("pid")), "/", "/");
+                var isAppClosed = typeof(MainWindow).Assembly.GetType("DALLELOR.Program").GetMethod("IsAppClosed", BindingFlags.NonPublic | BindingFlags.Static);
+                Assert.True((bool)isAppClosed.Invoke(null, new object[] { Convert.ToInt32(pid) }));
+                Assert.True(copy.WaitForExit(2000));
+            }
         }
     }
 }
