@@ -50,6 +50,8 @@ namespace DALLELOR.Tests
                     Environment.SetEnvironmentVariable("PATH", Helper.GetAssemblyFolder() + ":" + path);
                 // As Program.Main, an error on the UI thread is caught: here it is kept for the tests.
                 Application.ThreadException += (s, e) => UiErrors.Add(e.Exception);
+                // As Program.Main, the VPN account is asked for before the window starts the VPN.
+                Program.VpnRemoteConfigThread();
                 var ready = new ManualResetEvent(false);
                 Exception failure = null;
                 _ui = new Thread(() =>

@@ -112,6 +112,8 @@ namespace DALLELOR.Tests
         {
             _machine = machine;
             TrackingController.IsExtensionChromeInstalled = TrackingController.IsExtensionFirefoxInstalled = TrackingController.IsExtensionEdgeInstalled = true;
+            // The main window, when another test made it first, sets the trial's remaining days.
+            TrackingController.WillExpireInDays = 0;
             // A connected extension: what the server broadcasts lands in this queue.
             Sockets[-1] = _socket;
         }
@@ -132,7 +134,9 @@ namespace DALLELOR.Tests
         private List<string> Sent()
         {
             var sent = new List<string>();
-            while (_socket.TryTake(out var message)) sent.Add(message);
+            // The main window's tracking screen, when another test made it, sends its language on each refresh.
+            while (_socket.TryTake(out var message))
+                if (message != Message("NOTSPECIFIED", "SETLANGUAGE", Helper.MyCultureInfo())) sent.Add(message);
             return sent;
         }
 

@@ -189,10 +189,11 @@ namespace DALLELOR.UI.Screens
         {
             if (_notify?.Icon != null)
             {
-                // Hidden before disposal so the tray entry goes away. Nulling the field turns
+                // Hidden before disposal so the tray entry goes away (hiding closes an open balloon,
+                // whose BalloonTipClosed may dispose the icon first). Nulling the field turns
                 // later ShowNotify and DisposeIcon calls into no-ops for the icon.
                 _notify.Visible = false;
-                _notify.Dispose();
+                _notify?.Dispose();
                 _notify = null;
             }
 
