@@ -84,10 +84,11 @@ namespace DALLELOR.UI.Screens
             var names = new[] { Strings.SettingsAreas_chkb_Chrome, Strings.SettingsAreas_chkb_Firefox, Strings.Edge, Strings.SettingsAreas_chkb_IE };
             for (var i = 0; i < 4; i++)
             {
-                var scanners = ScannersOf(Boxes[i]);
-                Boxes[i].Text = string.Format("{0}: {1} {2}, {3} {4}", names[i], Strings.SettingsSchedule_chkb_Browser_History, scanners[0].Count,
-                    Strings.ScreenBrowserHist_ScreenBrowserHist_Tracking_records, scanners[1].Count);
+                // "Chrome (3)": the history and tracking records found for the browser.
+                Boxes[i].Text = names[i];
+                Boxes[i].IssueCount = ScannersOf(Boxes[i]).Sum(s => s.Count);
             }
+            lRecords.Text = string.Format("{0} ({1})", Strings.ScreenBrowserHist_ScreenBrowserHist_Tracking_records, Main.Engine.GetTotalItemCount(Main.Engine.CookieScanners));
             lTitle.Text = string.Format("{0}: {1}", Strings.lb_Browser, Main.Engine.GetTotalItemCount(Main.Engine.BrowserHistoryScanners) + Main.Engine.GetTotalItemCount(Main.Engine.CookieScanners));
             UpdateCleanButton();
         }
