@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DALLELOR.UI;
 using DALLELOR.UI.Popups;
 using DALLELOR.UI.Screens;
 using Perpetuum;
@@ -109,6 +110,39 @@ namespace DALLELOR.Tests
         {
             _app.OnMain(() => _app.Main.SetWindowMinimized(true));
             Assert.True(WaitFor(InTray));
+        }
+
+        [Fact]
+        public void TheBrowserHistoryScreenScansAndCleansTheBrowsersItsBoxesSelect()
+        {
+            var main = _app.Main;
+            var profiles = new BrowserProfilesFixture();
+            try
+            {
+                profiles.Build();
+                var firefox = Directory.GetDirectories(profiles.Firefox)[0] + "/places.sqlite";
+                var screen = main.scrBrowserHist;
+                _app.OnMain(() => main.ShowScreen(ScreenControls.BrowserHist));
+                _app.OnMain(() => Click(screen.btnScan));
+                Assert.True(WaitFor(() => main.ScanState == ScanStates.Done && screen.chkChromeHist.IssueCount > 0, 120));
+                // The boxes count each browser's history and tracking records: 2 pages and 3 cookies in each of two profiles.
+                Assert.Equal(10, _app.OnMain(() => screen.chkChromeHist.IssueCount));
+
+                // Firefox's box is cleared: its history stays, Chrome's goes; the popup closes by itself.
+                _app.OnMain(() => screen.chkFirefoxHist.Checked = false);
+                main.BeginInvoke((Action)(() => Click(screen.btnClean)));
+                Assert.True(WaitFor(() => Application.OpenForms.OfType<CleaningPopup>().Any(f => f.Visible)));
+                Assert.True(WaitFor(() => !Application.OpenForms.OfType<CleaningPopup>().Any(f => f.Visible) && screen.chkChromeHist.IssueCount == 0, 60));
+                Assert.Equal(0, BrowserProfilesFixture.Scalar(profiles.Chrome + "/Default/History", "SELECT count(*) FROM urls"));
+                Assert.Equal(2, BrowserProfilesFixture.Scalar(firefox, "SELECT count(*) FROM moz_historyvisits"));
+            }
+            finally
+            {
+                _app.OnMain(() => main.scrBrowserHist.chkFirefoxHist.Checked = true);
+                _app.OnMain(() => main.ShowScreen(ScreenControls.Status));
+                profiles.Dispose();
+            }
+            Assert.Empty(_app.UiErrors);
         }
 
         [Fact]
