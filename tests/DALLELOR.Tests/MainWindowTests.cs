@@ -124,15 +124,15 @@ namespace DALLELOR.Tests
                 var screen = main.scrBrowserHist;
                 _app.OnMain(() => main.ShowScreen(ScreenControls.BrowserHist));
                 _app.OnMain(() => Click(screen.btnScan));
-                Assert.True(WaitFor(() => main.ScanState == ScanStates.Done && screen.chkChromeHist.IssueCount > 0, 120));
+                Assert.True(WaitFor(() => main.ScanState == ScanStates.Done && screen.chkChromeHist.IssueCount > 0, 120), "the scan ends");
                 // The boxes count each browser's history and tracking records: 2 pages and 3 cookies in each of two profiles.
                 Assert.Equal(10, _app.OnMain(() => screen.chkChromeHist.IssueCount));
 
                 // Firefox's box is cleared: its history stays, Chrome's goes; the popup closes by itself.
                 _app.OnMain(() => screen.chkFirefoxHist.Checked = false);
                 main.BeginInvoke((Action)(() => Click(screen.btnClean)));
-                Assert.True(WaitFor(() => Application.OpenForms.OfType<CleaningPopup>().Any(f => f.Visible)));
-                Assert.True(WaitFor(() => !Application.OpenForms.OfType<CleaningPopup>().Any(f => f.Visible) && screen.chkChromeHist.IssueCount == 0, 60));
+                Assert.True(WaitFor(() => Application.OpenForms.OfType<CleaningPopup>().Any(f => f.Visible)), "the cleaning popup opens");
+                Assert.True(WaitFor(() => !Application.OpenForms.OfType<CleaningPopup>().Any(f => f.Visible) && screen.chkChromeHist.IssueCount == 0, 60), "the clean ends");
                 Assert.Equal(0, BrowserProfilesFixture.Scalar(profiles.Chrome + "/Default/History", "SELECT count(*) FROM urls"));
                 Assert.Equal(2, BrowserProfilesFixture.Scalar(firefox, "SELECT count(*) FROM moz_historyvisits"));
             }
@@ -141,6 +141,51 @@ namespace DALLELOR.Tests
                 _app.OnMain(() => main.scrBrowserHist.chkFirefoxHist.Checked = true);
                 _app.OnMain(() => main.ShowScreen(ScreenControls.Status));
                 profiles.Dispose();
+            }
+            Assert.Empty(_app.UiErrors);
+        }
+
+        /// <summary>
+        /// The guides' decisions in MainWindow (their WPF pages don't run here): the help icon opens the
+        /// current screen's first page unless a scan never ran; the pages' Next and Back step from it,
+        /// never below None; Hide closes it.
+        /// </summary>
+        [Fact]
+        public void TheHelpIconOpensTheScreensGuideWhoseStepsAndHideMoveThePage()
+        {
+            var main = _app.Main;
+            var state = main.ScanState;
+            var pbHelp = Private<PictureBox>("pbHelp");
+            void Help() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pbHelp, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            void Call(string handler, params object[] args) => typeof(MainWindow).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, args);
+            try
+            {
+                _app.OnMain(() => main.ScanState = ScanStates.Done);
+                _app.OnMain(() => main.ShowScreen(ScreenControls.UserPass));
+                _app.OnMain(() => main.ScanState = ScanStates.None);
+                _app.OnMain(Help);
+                Assert.Equal(MainWindow.GuideVisiblePanel.None, main.PanelVisible);
+
+                _app.OnMain(() => main.ScanState = ScanStates.Done);
+                _app.OnMain(Help);
+                Assert.Equal(MainWindow.GuideVisiblePanel.GuidePanelUserPass, main.PanelVisible);
+                _app.OnMain(() => Call("StepClicked", 1));
+                Assert.Equal(MainWindow.GuideVisiblePanel.GuidePanelUserPass2Nd, main.PanelVisible);
+                _app.OnMain(() => Call("StepClicked", -3));
+                Assert.Equal(MainWindow.GuideVisiblePanel.None, main.PanelVisible);
+                _app.OnMain(Help);
+                _app.OnMain(() => Call("HideClicked"));
+                Assert.Equal(MainWindow.GuideVisiblePanel.None, main.PanelVisible);
+
+                // The status screen has no guide.
+                _app.OnMain(() => main.ShowScreen(ScreenControls.Status));
+                _app.OnMain(Help);
+                Assert.Equal(MainWindow.GuideVisiblePanel.None, main.PanelVisible);
+            }
+            finally
+            {
+                _app.OnMain(() => main.ScanState = state);
+                _app.OnMain(() => main.ShowScreen(ScreenControls.Status));
             }
             Assert.Empty(_app.UiErrors);
         }
