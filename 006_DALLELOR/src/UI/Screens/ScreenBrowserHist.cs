@@ -88,8 +88,9 @@ namespace DALLELOR.UI.Screens
                 Boxes[i].Text = names[i];
                 Boxes[i].IssueCount = ScannersOf(Boxes[i]).Sum(s => s.Count);
             }
-            lRecords.Text = string.Format("{0} ({1})", Strings.ScreenBrowserHist_ScreenBrowserHist_Tracking_records, Main.Engine.GetTotalItemCount(Main.Engine.CookieScanners));
-            lTitle.Text = string.Format("{0}: {1}", Strings.lb_Browser, Main.Engine.GetTotalItemCount(Main.Engine.BrowserHistoryScanners) + Main.Engine.GetTotalItemCount(Main.Engine.CookieScanners));
+            var records = Main.Engine.GetTotalItemCount(Main.Engine.CookieScanners);
+            lRecords.Text = string.Format("{0} ({1})", Strings.ScreenBrowserHist_ScreenBrowserHist_Tracking_records, records);
+            lTitle.Text = string.Format("{0}: {1}", Strings.lb_Browser, Main.Engine.GetTotalItemCount(Main.Engine.BrowserHistoryScanners) + records);
             UpdateCleanButton();
         }
 
