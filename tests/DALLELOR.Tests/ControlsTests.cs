@@ -23,6 +23,11 @@ namespace DALLELOR.Tests
             type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
+        public static void Click(Control control)
+        {
+            Call(control, typeof(Control), "OnClick", EventArgs.Empty);
+        }
+
         public static void Press(Control control, int x, int y)
         {
             Call(control, typeof(Control), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));

@@ -19,28 +19,16 @@ namespace DALLELOR.Tests
     {
         private readonly StubServerFixture _app;
 
-        /// <summary>
-        /// Mono hands WinForms completions (BackgroundWorker's) to the thread that made the
-        /// process's first control; during each test the main window's thread takes them, as the
-        /// program's one UI thread does (the toast popups wait for theirs).
-        /// </summary>
-        private static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
-        private readonly object _invokeControl = InvokeControl.GetValue(null);
-
         public MainWindowTests(StubServerFixture app)
         {
             _app = app;
-            InvokeControl.SetValue(null, app.Main);
+            // The toast popups wait for their BackgroundWorker completions.
+            app.TakeCompletions(true);
         }
 
         public void Dispose()
         {
-            InvokeControl.SetValue(null, _invokeControl);
-        }
-
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            _app.TakeCompletions(false);
         }
 
         private int VisibleScreen()
@@ -56,12 +44,12 @@ namespace DALLELOR.Tests
             Assert.Equal((int)ScreenControls.Status, VisibleScreen());
             foreach (var screen in new[] { ScreenControls.UserPass, ScreenControls.Profile, ScreenControls.BrowserHist, ScreenControls.LocalDocuments, ScreenControls.Status })
             {
-                _app.OnMain(() => Click(main.HeaderButtons[(int)screen]));
+                _app.OnMain(() => Input.Click(main.HeaderButtons[(int)screen]));
                 Assert.Equal((int)screen, VisibleScreen());
                 Assert.True(_app.OnMain(() => main.HeaderButtons[(int)screen].IsPressed));
             }
             // The breach search button is the last header button; its screen follows the header slots.
-            _app.OnMain(() => Click(main.HeaderButtons.Last()));
+            _app.OnMain(() => Input.Click(main.HeaderButtons.Last()));
             Assert.Equal((int)ScreenControls.PwnedSearch, VisibleScreen());
             _app.OnMain(() => main.ShowScreen(ScreenControls.Settings));
             Assert.Equal((int)ScreenControls.Settings, VisibleScreen());
@@ -78,13 +66,7 @@ namespace DALLELOR.Tests
 
         private bool WaitFor(Func<bool> condition, int seconds = 30)
         {
-            var start = DateTime.Now;
-            while (!_app.OnMain(condition))
-            {
-                if ((DateTime.Now - start).TotalSeconds > seconds) return false;
-                System.Threading.Thread.Sleep(50);
-            }
-            return true;
+            return StubServerFixture.Until(() => _app.OnMain(condition), seconds);
         }
 
         /// <summary>Waits for the modal dialog of type T on the main window's thread and closes it with the result.</summary>
@@ -123,14 +105,14 @@ namespace DALLELOR.Tests
                 var firefox = Directory.GetDirectories(profiles.Firefox)[0] + "/places.sqlite";
                 var screen = main.scrBrowserHist;
                 _app.OnMain(() => main.ShowScreen(ScreenControls.BrowserHist));
-                _app.OnMain(() => Click(screen.btnScan));
+                _app.OnMain(() => Input.Click(screen.btnScan));
                 Assert.True(WaitFor(() => main.ScanState == ScanStates.Done && screen.chkChromeHist.IssueCount > 0, 120), "the scan ends");
                 // The boxes count each browser's history and tracking records: 2 pages and 3 cookies in each of two profiles.
                 Assert.Equal(10, _app.OnMain(() => screen.chkChromeHist.IssueCount));
 
                 // Firefox's box is cleared: its history stays, Chrome's goes; the popup closes by itself.
                 _app.OnMain(() => screen.chkFirefoxHist.Checked = false);
-                main.BeginInvoke((Action)(() => Click(screen.btnClean)));
+                main.BeginInvoke((Action)(() => Input.Click(screen.btnClean)));
                 Assert.True(WaitFor(() => Application.OpenForms.OfType<CleaningPopup>().Any(f => f.Visible)), "the cleaning popup opens");
                 Assert.True(WaitFor(() => !Application.OpenForms.OfType<CleaningPopup>().Any(f => f.Visible) && screen.chkChromeHist.IssueCount == 0, 60), "the clean ends");
                 Assert.Equal(0, BrowserProfilesFixture.Scalar(profiles.Chrome + "/Default/History", "SELECT count(*) FROM urls"));
@@ -156,7 +138,7 @@ namespace DALLELOR.Tests
             var main = _app.Main;
             var state = main.ScanState;
             var pbHelp = Private<PictureBox>("pbHelp");
-            void Help() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pbHelp, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            void Help() => Input.Call(pbHelp, typeof(Control), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             void Call(string handler, params object[] args) => typeof(MainWindow).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, args);
             try
             {
@@ -203,10 +185,10 @@ namespace DALLELOR.Tests
         public void SettingsButtonAndHelpMenuOpenTheirScreenAndPopups()
         {
             var main = _app.Main;
-            _app.OnMain(() => Click(Private<Button>("btnSettings")));
+            _app.OnMain(() => Input.Click(Private<Button>("btnSettings")));
             Assert.Equal((int)ScreenControls.Settings, VisibleScreen());
             var help = Private<ContextMenuStrip>("contextMenuHelp");
-            _app.OnMain(() => Click(Private<Button>("btnInfo")));
+            _app.OnMain(() => Input.Click(Private<Button>("btnInfo")));
             Assert.True(_app.OnMain(() => help.Visible));
             // About and licence information open their popups over the dimmed window.
             main.BeginInvoke((Action)(() => Private<ToolStripMenuItem>("toolStripMenuAbout").PerformClick()));
@@ -340,7 +322,7 @@ namespace DALLELOR.Tests
                 if (page == ScreenControls.BeforeClean)
                 {
                     // Activate (No) opens the Register page next.
-                    _app.OnMain(() => Click(Page<Control>(overlay, "btnActivate")));
+                    _app.OnMain(() => Input.Click(Page<Control>(overlay, "btnActivate")));
                     Assert.True(WaitFor(() => overlay.Visible && Page<Control>(overlay, "scrRegister").Visible), "Register after Activate");
                 }
                 CloseDialog<OverlayWindow>(page == ScreenControls.Closing ? DialogResult.Retry : DialogResult.Cancel);

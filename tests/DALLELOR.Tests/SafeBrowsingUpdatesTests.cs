@@ -57,12 +57,7 @@ namespace DALLELOR.Tests
 
         private static void Until(Func<bool> condition)
         {
-            var start = DateTime.Now;
-            while (!condition() && Helper.TimeoutNotExpired(start, 30))
-            {
-                Thread.Sleep(20);
-            }
-            Assert.True(condition());
+            Assert.True(StubServerFixture.Until(condition, 30));
         }
 
         private static object Field(object owner, string name)
@@ -98,11 +93,6 @@ namespace DALLELOR.Tests
             {
                 client.UploadString(StubServerFixture.Url(path), body);
             }
-        }
-
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", Private).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         /// <summary>
@@ -263,11 +253,11 @@ namespace DALLELOR.Tests
             LocalSettings.Regged = false;
 
             // Unregistered: the switch offers the upgrade and changes nothing.
-            Answer<OverlayWindow>(() => Click(button), DialogResult.Cancel);
+            Answer<OverlayWindow>(() => Input.Click(button), DialogResult.Cancel);
             Assert.False(LocalSettings.SafeBrowsing);
 
             LocalSettings.Regged = true;
-            _app.OnMain(() => Click(button));
+            _app.OnMain(() => Input.Click(button));
             Assert.True(LocalSettings.SafeBrowsing);
             Assert.True(FilterRunning());
             Assert.False(_app.OnMain(() => button.State));
@@ -277,7 +267,7 @@ namespace DALLELOR.Tests
             Assert.True(LocalSettings.SafeBrowsing);
             Assert.True(FilterRunning());
 
-            _app.OnMain(() => Click(button));
+            _app.OnMain(() => Input.Click(button));
             Assert.False(LocalSettings.SafeBrowsing);
             Assert.False(FilterRunning());
             Assert.True(_app.OnMain(() => button.State));

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DALLELOR.UI.Screens;
@@ -77,6 +78,33 @@ namespace DALLELOR.Tests
                 while (!_main.IsLoaded && (DateTime.Now - start).TotalSeconds < 60) Thread.Sleep(50);
                 return _main;
             }
+        }
+
+        /// <summary>
+        /// Mono hands every WinForms completion (BackgroundWorker's) to the thread that made the
+        /// process's first control: in a test run another test's, so the window's thread takes them
+        /// while a test needs them (true), as the program's one UI thread does, and gives them back
+        /// after (false).
+        /// </summary>
+        public void TakeCompletions(bool take)
+        {
+            if (take) _completionsBefore = InvokeControl.GetValue(null);
+            InvokeControl.SetValue(null, take ? Main : _completionsBefore);
+        }
+
+        private static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+        private object _completionsBefore;
+
+        /// <summary>Polls the condition until it holds (true) or the seconds have passed (false).</summary>
+        public static bool Until(Func<bool> condition, int seconds)
+        {
+            var start = DateTime.Now;
+            while (!condition())
+            {
+                if (!Helper.TimeoutNotExpired(start, seconds)) return false;
+                Thread.Sleep(50);
+            }
+            return true;
         }
 
         /// <summary>Runs the action on the main window's thread.</summary>

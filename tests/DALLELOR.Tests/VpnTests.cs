@@ -32,13 +32,6 @@ namespace DALLELOR.Tests
         private MainWindow Main => _app.Main;
 
         /// <summary>
-        /// Mono hands every WinForms completion (BackgroundWorker's) to the thread that made the
-        /// process's first control: in a test run another test's, so the window's thread takes them
-        /// while a test needs them, as the program's one UI thread does.
-        /// </summary>
-        private static readonly FieldInfo InvokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
-
-        /// <summary>
         /// The text of the balloon notice on screen, or null (Mono draws it as a form of its theme,
         /// for the second the program asks).
         /// </summary>
@@ -73,19 +66,7 @@ namespace DALLELOR.Tests
 
         private void Click(Control control)
         {
-            _app.OnMain(() => Input.Call(control, typeof(Control), "OnClick", EventArgs.Empty));
-        }
-
-        /// <summary>Polls the condition every 100 ms (each poll may call into the window's thread).</summary>
-        private static bool Until(Func<bool> condition, int milliseconds)
-        {
-            var start = DateTime.Now;
-            while (!condition())
-            {
-                if ((DateTime.Now - start).TotalMilliseconds > milliseconds) return false;
-                Thread.Sleep(100);
-            }
-            return true;
+            _app.OnMain(() => Input.Click(control));
         }
 
         /// <summary>The status screen's VPN switch shows "not connected" (StateButtonVpn.State true shows ImageOff).</summary>
@@ -115,8 +96,7 @@ namespace DALLELOR.Tests
             var regged = LocalSettings.Regged;
             LocalSettings.Regged = true;
             var pop = Main.PopVpn;
-            var invokeControl = InvokeControl.GetValue(null);
-            InvokeControl.SetValue(null, Main);
+            _app.TakeCompletions(true);
             // Every notice shown while the test runs (each stays about a second).
             var notices = new ConcurrentQueue<string>();
             var sampling = true;
@@ -130,7 +110,7 @@ namespace DALLELOR.Tests
                 var shown = new ManualResetEvent(false);
                 EventHandler onShown = (s, e) => shown.Set();
                 pop.Shown += onShown;
-                Main.BeginInvoke((Action)(() => Input.Call(Main.scrStatus.btnVpn, typeof(Control), "OnClick", EventArgs.Empty)));
+                Main.BeginInvoke((Action)(() => Input.Click(Main.scrStatus.btnVpn)));
                 Assert.True(shown.WaitOne(30000));
                 pop.Shown -= onShown;
 
@@ -142,20 +122,20 @@ namespace DALLELOR.Tests
                 Assert.Equal("Germany", TextOf("lbDropText"));
 
                 Click(Find<Control>("btnConnect"));
-                Assert.True(Until(() => !SwitchOff, 60000));
-                Assert.True(Until(() => pop.PanelVisible == PopVpn.VisiblePanel.Panel3, 5000));
+                Assert.True(StubServerFixture.Until(() => !SwitchOff, 60));
+                Assert.True(StubServerFixture.Until(() => pop.PanelVisible == PopVpn.VisiblePanel.Panel3, 5));
                 Assert.Equal("203.0.113.14", TextOf("lbVirtualIpAddressValue3"));
                 Assert.Equal(Strings.Connected, TextOf("lbVirtualConnectionStatusValue3"));
                 Assert.Equal("Germany, de", TextOf("lbVirtualLocationValue3"));
-                Assert.True(Until(() => notices.Contains(NoticeText(Strings.Connected)), 3000));
+                Assert.True(StubServerFixture.Until(() => notices.Contains(NoticeText(Strings.Connected)), 3));
 
                 // The worker clears the connected location, then the window's thread reports it.
                 Click(Find<Control>("btnDisconnect3"));
-                Assert.True(Until(() => pop.ConnectedVpnClusterResult == null, 60000));
-                Assert.True(Until(() => SwitchOff && pop.PanelVisible == PopVpn.VisiblePanel.Panel1, 5000));
+                Assert.True(StubServerFixture.Until(() => pop.ConnectedVpnClusterResult == null, 60));
+                Assert.True(StubServerFixture.Until(() => SwitchOff && pop.PanelVisible == PopVpn.VisiblePanel.Panel1, 5));
                 Assert.Equal(Strings.NotConnected, TextOf("lbVirtualConnectionStatusValue1"));
                 Assert.Equal("127.0.0.1", TextOf("lbIpAddressValue1"));
-                Assert.True(Until(() => notices.Last() == NoticeText(Strings.NotConnected), 3000));
+                Assert.True(StubServerFixture.Until(() => notices.Last() == NoticeText(Strings.NotConnected), 3));
             }
             finally
             {
@@ -163,7 +143,7 @@ namespace DALLELOR.Tests
                 if (_app.OnMain(() => pop.Visible))
                     Click(Find<Control>("btnClose"));
                 LocalSettings.Regged = regged;
-                InvokeControl.SetValue(null, invokeControl);
+                _app.TakeCompletions(false);
             }
             Assert.Empty(_app.UiErrors);
         }
@@ -194,7 +174,7 @@ namespace DALLELOR.Tests
                 Assert.False(cluster.Connected);
                 Assert.True(SwitchOff);
                 Assert.Equal(Strings.NotConnected, TextOf("lbVirtualConnectionStatusValue3"));
-                Assert.True(Until(() => pop.PanelVisible == PopVpn.VisiblePanel.Panel1, 5000));
+                Assert.True(StubServerFixture.Until(() => pop.PanelVisible == PopVpn.VisiblePanel.Panel1, 5));
             }
             finally
             {
