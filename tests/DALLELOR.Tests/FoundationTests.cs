@@ -5,6 +5,7 @@ using System.IO;
 using System.Reflection;
 using DALLELOR;
 using DALLELOR.Translation;
+using DALLELOR.UI.Screens;
 using Setup;
 using Util;
 using Xunit;
@@ -76,16 +77,26 @@ namespace DALLELOR.Tests
         }
 
         [Fact]
-        public void StringsGiveEnglishTextInEveryCulture()
+        public void StringsGiveTheTextOfTheChosenLanguage()
         {
             var before = Strings.Culture;
             try
             {
                 Strings.Culture = new CultureInfo("en");
                 Assert.Equal("Cancel", Strings.Btn_Cancel);
-                Strings.Culture = new CultureInfo("fr");
-                Assert.Equal("Cancel", Strings.Btn_Cancel);
-                Assert.Contains("{0}", Strings.PasswordPwnedXTimes);
+                foreach (var language in ScreenSettings.LangStrings)
+                {
+                    Strings.Culture = new CultureInfo(language);
+                    Assert.True(language == "en" ^ Strings.Btn_Cancel != "Cancel", language);
+                    Assert.Contains("{0}", Strings.PasswordPwnedXTimes);
+                }
+
+                // The guide pages read their own texts by culture.
+                var guide = Assembly.Load("OpacityWindowWpf").GetType("OpacityWindowWpf.Translation.Strings");
+                var text = guide.GetProperty("TxtGoBack", BindingFlags.Static | BindingFlags.NonPublic);
+                guide.GetProperty("Culture", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new CultureInfo("de"));
+                Assert.NotEqual("Go Back", text.GetValue(null));
+                guide.GetProperty("Culture", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             }
             finally
             {
