@@ -7,3 +7,6 @@ void *GetConsoleWindow(void) { return NULL; }
 
 /* There is no Windows shutdown order here: the level is accepted. */
 int SetProcessShutdownParameters(unsigned level, unsigned flags) { return 1; }
+
+/* The handles the stand-ins give (a logon token) hold nothing to free. */
+int CloseHandle(void *handle) { return 1; }

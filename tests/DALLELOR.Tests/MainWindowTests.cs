@@ -412,6 +412,38 @@ namespace DALLELOR.Tests
         }
 
         [Fact]
+        public void TheVaultPromptAcceptsOnlyTheAccountsPasswordAndEverySessionAsksOnce()
+        {
+            var main = _app.Main;
+            var accounts = Path.GetTempFileName();
+            var askPassword = LocalSettings.VaultAskPassword;
+            var access = LocalSettings.VaultPasswordAccessOptions;
+            Environment.SetEnvironmentVariable("STUB_ACCOUNTS", accounts);
+            try
+            {
+                // The defaults: ask for the password, "Every session".
+                LocalSettings.VaultAskPassword = true;
+                LocalSettings.VaultPasswordAccessOptions = 1;
+                var user = Environment.UserName;
+                File.WriteAllText(accounts, $"account {user} right\ntyped {user} wrong\n");
+                Assert.False(_app.OnMain(() => main.ShowEnterMasterPrompt(Util.LogonOptions.credentials)));
+                Assert.True(LocalSettings.VaultAskPassword);
+
+                File.WriteAllText(accounts, $"account {user} right\ntyped {user} right\n");
+                Assert.True(_app.OnMain(() => main.ShowEnterMasterPrompt(Util.LogonOptions.credentials)));
+                Assert.False(LocalSettings.VaultAskPassword);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("STUB_ACCOUNTS", null);
+                File.Delete(accounts);
+                LocalSettings.VaultAskPassword = askPassword;
+                LocalSettings.VaultPasswordAccessOptions = access;
+            }
+            Assert.Empty(_app.UiErrors);
+        }
+
+        [Fact]
         public void ARestartedStartEndsTheCopyNamedInItsArguments()
         {
             // Program.Main's own steps for "restarted pid/<id>/": the id between the slashes, then
