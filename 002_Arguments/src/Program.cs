@@ -84,7 +84,7 @@ namespace Arguments
       {
         //### if the queue file did not exist, run application to process the queue above
         var exePath = Assembly.GetEntryAssembly().Location;
-        Process.Start($"{Path.GetDirectoryName(exePath)}\\{Setup.LabelSetup.LabelNameNoSpace}.exe", arg);
+        Process.Start(Path.Combine(Path.GetDirectoryName(exePath), $"{Setup.LabelSetup.LabelNameNoSpace}.exe"), arg);
       }
     }
   }

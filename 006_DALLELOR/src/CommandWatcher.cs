@@ -33,6 +33,8 @@ namespace DALLELOR
             }
             _watcher = new FileSystemWatcher(CommandsFolder);
             _watcher.Created += (s, e) => ReadCommands();
+            // CreateCommand renames the written .tmp to .cmd.
+            _watcher.Renamed += (s, e) => ReadCommands();
             _watcher.EnableRaisingEvents = true;
             ReadCommands();
         }

@@ -5,13 +5,16 @@ using System.Security.Cryptography;
 using System.Text;
 using Newtonsoft.Json;
 using Setup;
+using Util;
 
 namespace DALLELOR
 {
     /// <summary>
     /// Client of the public breach API: the list of all breaches, the breaches of one account
     /// and the password range check, which sends only the first five hex digits of the
-    /// password's SHA-1 and looks for the rest of it in the answer.
+    /// password's SHA-1 and looks for the rest of it in the answer. Its callers do not catch:
+    /// an answer that cannot be had (an account the API does not know, 404, or no server) is an
+    /// empty list, and a password not found.
     /// </summary>
     public class PwnedClient
     {
@@ -24,20 +27,12 @@ namespace DALLELOR
 
         public List<Breach> GetAllBreaches()
         {
-            return JsonConvert.DeserializeObject<List<Breach>>(Get(LabelSetup.PwnedBreachesLink));
+            return JsonConvert.DeserializeObject<List<Breach>>(Get(LabelSetup.PwnedBreachesLink) ?? "[]");
         }
 
-        /// <summary>An account the API does not know (404) has no breaches.</summary>
         public List<Breach> GetAccountBreaches(string account)
         {
-            try
-            {
-                return JsonConvert.DeserializeObject<List<Breach>>(Get(LabelSetup.PwnedAccountLink + Uri.EscapeDataString(account) + "?truncateResponse=false"));
-            }
-            catch (WebException ex) when ((ex.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.NotFound)
-            {
-                return new List<Breach>();
-            }
+            return JsonConvert.DeserializeObject<List<Breach>>(Get(LabelSetup.PwnedAccountLink + Uri.EscapeDataString(account) + "?truncateResponse=false") ?? "[]");
         }
 
         public bool IsPasswordPwned(string password, out int count)
@@ -50,7 +45,7 @@ namespace DALLELOR
 
             count = 0;
             // Each line of the answer is "SUFFIX:COUNT" for one hash starting with the prefix.
-            foreach (var line in Get(LabelSetup.PwnedRangeLink + hash.Substring(0, 5)).Split('\n'))
+            foreach (var line in (Get(LabelSetup.PwnedRangeLink + hash.Substring(0, 5)) ?? string.Empty).Split('\n'))
             {
                 var parts = line.Trim().Split(':');
                 if (parts.Length == 2 && string.Equals(parts[0], hash.Substring(5), StringComparison.OrdinalIgnoreCase))
@@ -62,13 +57,22 @@ namespace DALLELOR
             return false;
         }
 
+        /// <summary>The answer, or null when there is none.</summary>
         private string Get(string url)
         {
             using (var client = new WebClient { Encoding = Encoding.UTF8 })
             {
                 // The API refuses requests without a user agent.
                 client.Headers[HttpRequestHeader.UserAgent] = _userAgent;
-                return client.DownloadString(url);
+                try
+                {
+                    return client.DownloadString(url);
+                }
+                catch (WebException ex)
+                {
+                    Logger.Write("PwnedClient " + url, ex.Message);
+                    return null;
+                }
             }
         }
     }

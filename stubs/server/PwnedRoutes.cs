@@ -2,7 +2,8 @@
 // range check) and for the dark-web exposure service. The breaches and the password hashes it
 // holds are pwned.json. A test tells it what is known of an address through pwned/account (form:
 // account, breaches = names separated by commas, and the person's name, phone, address, city,
-// state, country, zip); both services then answer for that address from it.
+// state, country, zip); both services then answer for that address from it. pwned/down (form:
+// down = true or false) takes the breach API down (503) and up again.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -21,9 +22,14 @@ namespace StubServer
 
         public void Register(IDictionary<string, Func<Call, Reply>> routes)
         {
-            routes["api/v3/breaches"] = call => new Reply { Body = Data["Breaches"].ToString() };
-            routes["api/v3/breachedaccount/*"] = BreachedAccount;
-            routes["range/*"] = Range;
+            routes["api/v3/breaches"] = call => _down ? Unavailable() : new Reply { Body = Data["Breaches"].ToString() };
+            routes["api/v3/breachedaccount/*"] = call => _down ? Unavailable() : BreachedAccount(call);
+            routes["range/*"] = call => _down ? Unavailable() : Range(call);
+            routes["pwned/down"] = call =>
+            {
+                _down = call.Form["down"] == "true";
+                return Reply.Text("ok");
+            };
             routes["darkweb"] = DarkWeb;
             routes["pwned/account"] = call =>
             {
@@ -52,6 +58,10 @@ namespace StubServer
             var names = (person["breaches"] ?? string.Empty).Split(',').Select(n => n.Trim());
             return Data["Breaches"].Where(b => names.Contains((string)b["Name"], StringComparer.OrdinalIgnoreCase)).ToList();
         }
+
+        private static bool _down;
+
+        private static Reply Unavailable() => new Reply { Status = 503, ContentType = "text/plain", Body = "unavailable" };
 
         private static Reply BreachedAccount(Call call)
         {

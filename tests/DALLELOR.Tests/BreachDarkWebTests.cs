@@ -62,6 +62,27 @@ namespace DALLELOR.Tests
         }
 
         [Fact]
+        public void WithoutTheBreachServiceTheScreenOpensWithoutTheFigures()
+        {
+            using (var client = new WebClient())
+            {
+                client.UploadValues(StubServerFixture.Url("pwned/down"), new NameValueCollection { { "down", "true" } });
+                try
+                {
+                    var screen = new ScreenPwnedSearch();
+                    Assert.Equal("0", screen.Controls.Find("lWebsitesCount", true).Single().Text);
+                    Assert.Empty(Client.GetAccountBreaches("breached@example.com"));
+                    int count;
+                    Assert.False(Client.IsPasswordPwned("password", out count));
+                }
+                finally
+                {
+                    client.UploadValues(StubServerFixture.Url("pwned/down"), new NameValueCollection { { "down", "false" } });
+                }
+            }
+        }
+
+        [Fact]
         public void AKnownPasswordReportsItsOwnCountAndAnUnknownOneIsNotFound()
         {
             int count;

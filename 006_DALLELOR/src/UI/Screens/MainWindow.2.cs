@@ -923,7 +923,9 @@ namespace DALLELOR.UI.Screens
             }
             else
             {
-                CloseUnconditionally();
+                // After the Closing overlay this runs inside OnMainClosing, where Mono ignores a
+                // Close: the forced close follows once the handler has returned.
+                BeginInvoke(new Action(CloseUnconditionally));
             }
         }
 

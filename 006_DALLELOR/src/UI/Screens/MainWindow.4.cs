@@ -293,11 +293,11 @@ namespace DALLELOR.UI.Screens
                     {
                         if (LocalSettings.ExitOnClose)
                         {
-                            // This undoes the cancel and takes the forced path.
-                            // CloseUnconditionally sets _forceClose and calls Close again.
-                            e.Cancel = false;
+                            // This close stays cancelled and the forced path follows it:
+                            // CloseUnconditionally sets _forceClose and calls Close again once
+                            // this handler has returned (Mono ignores a Close made inside it).
                             SetWindowMinimized(true, false);
-                            CloseUnconditionally();
+                            BeginInvoke(new Action(CloseUnconditionally));
                         }
                         else
                         {
@@ -747,13 +747,20 @@ namespace DALLELOR.UI.Screens
                                 // With logins found, the main window, taskbar entry and tray icon
                                 // are hidden, leaving only the popup on screen.
                                 WindowState = FormWindowState.Minimized;
-                                Hide();
-                                ShowInTaskbar = false;
                                 if (trayIcon != null && !IsDisposed)
                                     trayIcon.Visible = false;
 
                                 _recentLoginsPopup.ShutdownOnExit = true;
-                                ShowRecentLoginsPopup();
+                                // Once shown, as on Windows: under Mono the first showing goes on
+                                // after Load (OnShown restores the window), ShowInTaskbar inside
+                                // it recreates the window and waits for ever, and the popup's
+                                // slide would end on another thread.
+                                Shown += (s, a) =>
+                                {
+                                    ShowInTaskbar = false;
+                                    Hide();
+                                    ShowRecentLoginsPopup();
+                                };
                             }
                             else
                             {
