@@ -214,6 +214,8 @@ namespace DALLELOR
             // gets a single delegate that calls each chain.
             _statusCallback = _statusCallback.Invoke;
             _errorCallback = _errorCallback.Invoke;
+            // A second start (after registering) combines onto the first start's state handler.
+            _stateCallback = _stateCallback.Invoke;
 
             _clusterList = SdkClustersListCallback;
 

@@ -171,6 +171,11 @@ int initVpnmgr(const char *app_id, const uint16_t *app_data_dir, status_callback
     int s;
     pthread_mutex_lock(&lock);
     if (initialized) {
+        /* A second start hands over its own handlers: they are the ones it keeps alive. */
+        on_status = status_handler;
+        on_state = state_handler;
+        on_error = error_handler;
+        on_log = log_handler;
         pthread_mutex_unlock(&lock);
         return INIT_ALREADY_INIT;
     }

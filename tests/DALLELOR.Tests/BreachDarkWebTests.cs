@@ -142,6 +142,19 @@ namespace DALLELOR.Tests
         }
 
         [Fact]
+        public void WithoutWpfATileOnTheScreenKeepsItsProfiles()
+        {
+            Register("jane@example.com", "ExampleShop,DemoTravel", "Jane Doe", "555 0100", "Springfield");
+            var screen = new ScreenPwnedSearch();
+            var panel = Input.Field<PanelDarkWebProfiles>(screen, "panelDarkWebProfiles1");
+            Assert.NotEqual(IntPtr.Zero, panel.Handle);
+            panel.UpdateControls(Scan("jane@example.com"));
+
+            Input.Call(panel.ProfileButtons[0], typeof(Control), "OnClick", EventArgs.Empty);
+            Assert.Null(Input.Field<object>(screen, "panelDarkWebProfileSingleView"));
+        }
+
+        [Fact]
         public void AnAddressWithoutExposuresShowsTheNoProfilesTileThatOpensNothing()
         {
             var values = Scan("clean@example.com");

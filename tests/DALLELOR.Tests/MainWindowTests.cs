@@ -140,6 +140,9 @@ namespace DALLELOR.Tests
             var pbHelp = Private<PictureBox>("pbHelp");
             void Help() => Input.Call(pbHelp, typeof(Control), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             void Call(string handler, params object[] args) => typeof(MainWindow).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, args);
+            // The icon lies over the last header button, and it takes the click there.
+            var icon = pbHelp.Parent.Bounds;
+            Assert.Same(pbHelp.Parent, _app.OnMain(() => main.GetChildAtPoint(new System.Drawing.Point(icon.X + icon.Width / 2, icon.Y + icon.Height / 2))));
             try
             {
                 _app.OnMain(() => main.ScanState = ScanStates.Done);

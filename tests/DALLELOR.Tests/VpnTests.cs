@@ -149,6 +149,35 @@ namespace DALLELOR.Tests
         }
 
         [Fact]
+        public void TheStartAgainAfterRegisteringKeepsTheLibrarysStateReports()
+        {
+            StartedUp();
+            var thread = typeof(MainWindow).GetField("_threadVpnInitialization", BindingFlags.NonPublic | BindingFlags.Instance);
+            var control = VpnClass.ProcessVpnCtrl;
+            try
+            {
+                Main.UpdateVpnAfterRegistration();
+                Assert.True(((Thread)thread.GetValue(Main)).Join(150000));
+                Assert.True(StubServerFixture.Until(() => _app.OnMain(() => Main.scrStatus.btnVpn.Enabled), 30));
+
+                // The library reports through the handlers of the second start (the first
+                // start's are gone), each a single delegate (Mono dies on a combined one).
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Wrapper.VpnActivate();
+                Thread.Sleep(2000);
+                Wrapper.VpnDeactivate();
+                Thread.Sleep(1000);
+            }
+            finally
+            {
+                // The second start's vpnctrl ends at once (the first one holds the port).
+                VpnClass.ProcessVpnCtrl = control;
+            }
+            Assert.Empty(_app.UiErrors);
+        }
+
+        [Fact]
         public void AnAddressEqualToTheRealOneShowsTheConnectionLost()
         {
             StartedUp();

@@ -464,9 +464,18 @@ namespace DALLELOR.UI.Screens
                 StopMonitors();
             }
 
-            if (InvokeRequired && IsHandleCreated && !IsDisposed)
+            // The fetch starts while the window is being built, and under Mono InvokeRequired is
+            // still false while the window is first shown (Invoke then runs on this thread, and a
+            // control shown from it is never painted): the text goes to the window's thread once
+            // the window has its handle.
+            while (!IsHandleCreated && !IsDisposed)
             {
-                Invoke(new Action(SetTrialText));
+                Thread.Sleep(50);
+            }
+
+            if (IsHandleCreated && !IsDisposed)
+            {
+                BeginInvoke(new Action(SetTrialText));
             }
             else
             {

@@ -345,6 +345,8 @@ namespace DALLELOR.UI.Screens
             BackgroundImage = Resources.background;
             BackgroundImageLayout = ImageLayout.Stretch;
             ClientSize = new Size(900, 600);
+            // the help icon lies over the last header button, so it comes first (on top)
+            Controls.Add(transparentTableLayoutPanelHelpImage);
             Controls.Add(pbLogo);
             Controls.Add(btnSettings);
             Controls.Add(btnInfo);
@@ -353,7 +355,6 @@ namespace DALLELOR.UI.Screens
             foreach (var button in headerButtons) Controls.Add(button);
             Controls.Add(tpFooter);
             Controls.Add(transparentTableLayoutPanel4);
-            Controls.Add(transparentTableLayoutPanelHelpImage);
             FormBorderStyle = FormBorderStyle.None;
             Icon = Resources.icon;
             KeyPreview = true;

@@ -501,6 +501,13 @@ namespace DALLELOR.UI.Screens
 
 		private void PanelDarkWebProfiles1_ProfileClicked(Image image, DarkWebProfile profile, SearchValues searchValues)
 		{
+			// Where WPF is missing (Mono) the detail view was not made: the profiles stay.
+			if (panelDarkWebProfileSingleView == null)
+			{
+				Logger.Write("ScreenPwnedSearch: no dark-web detail view for " + profile.Source.Name);
+				return;
+			}
+
 			panelDarkWebProfileSingleView.UpdateValues(image, profile, searchValues);
 			PanelVisible = VisiblePanel.DarkWebProfileSingle;
 			panelDarkWebProfileSingleView.BringToFront();
