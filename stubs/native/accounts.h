@@ -7,19 +7,11 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include "stubfile.h"
 
 #define NAME_MAX_CHARS 256
 
 typedef struct { uint16_t name[NAME_MAX_CHARS]; uint16_t password[NAME_MAX_CHARS]; } credential;
-
-static const char *accounts_file(void)
-{
-    static char path[4096];
-    const char *file = getenv("STUB_ACCOUNTS");
-    if (file && *file) return file;
-    snprintf(path, sizeof path, "%s/.config/stub-accounts", getenv("HOME") ? getenv("HOME") : ".");
-    return path;
-}
 
 /* UTF-8 to UTF-16 (the Basic Multilingual Plane), ending with a NUL. */
 static void to_utf16(const char *s, uint16_t *out)
@@ -39,7 +31,7 @@ static void to_utf16(const char *s, uint16_t *out)
 static int find_credential(const char *kind, int n, credential *found)
 {
     char line[1024], entry[16], name[512], password[512];
-    FILE *f = fopen(accounts_file(), "r");
+    FILE *f = fopen(stub_file("STUB_ACCOUNTS", "stub-accounts"), "r");
     if (!f) return 0;
     while (fgets(line, sizeof line, f)) {
         password[0] = 0;

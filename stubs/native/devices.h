@@ -5,6 +5,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include "stubfile.h"
 
 #define MAX_DEVICES 16
 
@@ -13,19 +14,10 @@ typedef struct { char kind[16]; int on; char name[128]; } device;
 static device devices[MAX_DEVICES];
 static int device_count;
 
-static const char *devices_file(void)
-{
-    static char path[4096];
-    const char *file = getenv("STUB_DEVICES");
-    if (file && *file) return file;
-    snprintf(path, sizeof path, "%s/.config/stub-devices", getenv("HOME") ? getenv("HOME") : ".");
-    return path;
-}
-
 static void load_devices(void)
 {
     char state[8];
-    FILE *f = fopen(devices_file(), "r");
+    FILE *f = fopen(stub_file("STUB_DEVICES", "stub-devices"), "r");
     device_count = 0;
     if (!f) {
         devices[device_count++] = (device){ "camera", 1, "Stand-in Camera" };
@@ -40,7 +32,7 @@ static void load_devices(void)
 
 static int save_devices(void)
 {
-    FILE *f = fopen(devices_file(), "w");
+    FILE *f = fopen(stub_file("STUB_DEVICES", "stub-devices"), "w");
     if (!f) return 0;
     for (int i = 0; i < device_count; i++)
         fprintf(f, "%s %s %s\n", devices[i].kind, devices[i].on ? "on" : "off", devices[i].name);
