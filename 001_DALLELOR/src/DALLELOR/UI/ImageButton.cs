@@ -270,7 +270,7 @@ namespace DALLELOR.UI
             int visinaKorekcije = HeaderButton ? 25 : 0;
             _smakH = HeaderButton ? 0 : _smakH;
             RectangleF rect = new Rectangle(Margin.Left- _smakH, Margin.Top- visinaKorekcije,
-                ClientRectangle.Width - Margin.Right - Margin.Right, ClientRectangle.Height - Margin.Top - Margin.Bottom);
+                ClientRectangle.Width - Margin.Left - Margin.Right, ClientRectangle.Height - Margin.Top - Margin.Bottom);
 
             if (!HeaderButton)
                 _altColor = _foreColor;
@@ -281,8 +281,7 @@ namespace DALLELOR.UI
             if(_hover && HeaderButton)
                 currentColor = _hoverColor;
 
-            Brush brush = new SolidBrush(Enabled ? currentColor : _disabledColor);
-
+            using (Brush brush = new SolidBrush(Enabled ? currentColor : _disabledColor))
             using (StringFormat sf = new StringFormat())
             {
                 sf.Alignment = _textAlignment.ConvertContentAlignmentToHorizontalStringAlignment();
