@@ -72,7 +72,7 @@ namespace Arguments
           File.AppendAllText(QueueFile, sb.ToString());
           success = true;
         }
-        catch
+        catch (IOException e) when (!(e is DirectoryNotFoundException))
         {
           success = false;
           Thread.Sleep(50);
