@@ -142,12 +142,14 @@ namespace Setup
 
             try
             {
-                var stream = httpWebRequest.GetRequestStream();
-                stream.Write(postBytes, 0, postBytes.Length);
+                using (var requestStream = httpWebRequest.GetRequestStream())
+                {
+                    requestStream.Write(postBytes, 0, postBytes.Length);
+                }
 
                 using (var response = httpWebRequest.GetResponse())
                 {
-                    using (stream = response.GetResponseStream())
+                    using (var stream = response.GetResponseStream())
                     {
                         using (StreamReader GetRequestStreamStreamReader = new StreamReader(stream))
                         {
