@@ -60,7 +60,7 @@ namespace DALLELOR
 							// The stream is not disposed because GDI+ needs a stream-backed
 							// Bitmap's stream to stay open while the Bitmap is in use. The caller
 							// owns the returned Bitmap.
-							result = new Bitmap(_assembly.GetManifestResourceStream(resName));
+							result = new Bitmap(_assembly.GetManifestResourceStream(this.GetStoredResourceName(resName)));
                         }
                         else
                         {
@@ -77,7 +77,7 @@ namespace DALLELOR
                                 resName = this.FormatResourceName(countryId);
                                 if (this.IsFlagInResources(resName))
                                 {
-									result = new Bitmap(_assembly.GetManifestResourceStream(resName));
+									result = new Bitmap(_assembly.GetManifestResourceStream(this.GetStoredResourceName(resName)));
                                 }
                                 else
                                 {
@@ -159,6 +159,17 @@ namespace DALLELOR
                                                                           StringComparison.InvariantCultureIgnoreCase)) !=
                                                             null;
             return result;
+        }
+
+        /// <summary>
+        /// Returns the resource name exactly as embedded, matched ignoring case, or the given name
+        /// when none matches.
+        /// </summary>
+        private string GetStoredResourceName(string resName)
+        {
+            string match = this._resourceNames == null ? null : Array.Find(this._resourceNames, x =>
+                x.Equals(resName ?? "", StringComparison.InvariantCultureIgnoreCase));
+            return match ?? resName;
         }
 
         /// <summary>
