@@ -236,6 +236,7 @@ namespace DALLELOR
                 {
                     _webFilterDriver.Stop();
                     _webFilterDriver.Dispose();
+                    _webFilterDriver = null;
                 }
 
                 InternetSecurityPartialLoader(true);
@@ -297,7 +298,6 @@ namespace DALLELOR
                             if (isRunning)
                             {
                                 _webFilterDriver.Stop();
-                                _webFilterDriver.Dispose();
                             }
 
                             // The return value is read as "already disabled", so the log line

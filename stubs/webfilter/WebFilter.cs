@@ -17,6 +17,7 @@ namespace SafeBrowsing
         private HashSet<string> _sites = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         private MessageDelegate _onBlocked;
         private ExceptionDelegate _onException;
+        private bool _disposed;
 
         /// <summary>Binds the filter to the folder of the unpacked lists.</summary>
         public WebFilter(string databaseFolder)
@@ -35,6 +36,7 @@ namespace SafeBrowsing
         /// </summary>
         public void Load(string content, List<string> whiteList, List<string> dbFiles)
         {
+            if (_disposed) throw new ObjectDisposedException(nameof(WebFilter));
             _sites = new HashSet<string>(dbFiles.SelectMany(File.ReadAllLines).Select(l => l.Trim()).Where(l => l.Length > 0), StringComparer.OrdinalIgnoreCase);
             _sites.ExceptWith(whiteList);
         }
@@ -46,6 +48,7 @@ namespace SafeBrowsing
 
         public void Start()
         {
+            if (_disposed) throw new ObjectDisposedException(nameof(WebFilter));
             IsRunning = true;
         }
 
@@ -69,6 +72,7 @@ namespace SafeBrowsing
             Stop();
             _onBlocked = null;
             _onException = null;
+            _disposed = true;
         }
     }
 }
