@@ -60,14 +60,16 @@ namespace DALLELOR
                 }
                 FieldInfo[] fields = staticClass.GetFields(BindingFlags.Static | BindingFlags.Public);
                 Object[,] members;
-                Stream s = File.Open(path, FileMode.Open);
-                SoapFormatter formatter = new SoapFormatter();
-                // Only core-library primitives, string, object and object[,] bind. Anything else
-                // throws, and Load returns false.
-                formatter.Binder = new SettingsBinder();
-                // Any other root type yields null, which throws below and returns false.
-                members = formatter.Deserialize(s) as Object[,];
-                s.Close();
+                using (Stream s = File.Open(path, FileMode.Open))
+                {
+                    SoapFormatter formatter = new SoapFormatter();
+                    // Only core-library primitives, string, object and object[,] bind. Anything else
+                    // throws, and Load returns false.
+                    formatter.Binder = new SettingsBinder();
+                    // Any other root type yields null, which throws below and returns false.
+                    members = formatter.Deserialize(s) as Object[,];
+                    s.Close();
+                }
                 // On a field-count mismatch, nothing is applied.
                 if (members.GetLength(0) != fields.Length)
                 {
