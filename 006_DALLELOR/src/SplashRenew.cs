@@ -134,7 +134,7 @@ namespace DALLELOR
 
         /// <summary>
         /// Runs on the worker thread, so each move is posted to the UI thread. With a 1080 px
-        /// screen, a 40 px taskbar and a target of 680, it takes 37 steps of 10 px at 40 ms each,
+        /// screen, a 40 px taskbar and a target of 680, it takes 36 steps of 10 px at 40 ms each,
         /// about 1.5 s.
         /// </summary>
         private void TosterDoWork(object sender, DoWorkEventArgs e)
@@ -145,11 +145,11 @@ namespace DALLELOR
 
             do
             {
-                y -= 10;
+                y = Math.Max(y - 10, p.Y);
                 BeginInvoke(new PomeriProzor(OnPomeriProzor), y);
                 System.Threading.Thread.Sleep(40);
 
-            } while (y >= p.Y);
+            } while (y > p.Y);
         }
 
         private void OnPomeriProzor(int y)
