@@ -95,9 +95,9 @@ namespace DALLELOR.UI
 			{
 				OnClickTextArea(e);
 			}
-			else if (m.Y <= textheight / 2)
+			else if (m.Y <= textheight)
 			{
-				// textheight is half the height, so clicks in the top quarter of the arrow column
+				// textheight is half the height, so clicks in the top half of the arrow column
 				// count as up and the rest as down.
 				OnClickButtonUp(e);
 			}
