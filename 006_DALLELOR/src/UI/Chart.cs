@@ -14,8 +14,7 @@ namespace DALLELOR.UI
         // data set
         private List<int> _data = new List<int>();
         /// <summary>
-        /// The setter copies into the existing list; an empty input clears it but skips the
-        /// repaint.
+        /// The setter copies into the existing list; an empty input clears it and repaints.
         /// </summary>
         public List<int> Data
         {
@@ -29,7 +28,10 @@ namespace DALLELOR.UI
                 _data.AddRange(value);
 
                 if (_data.Count == 0)
+                {
+                    Invalidate();
                     return;
+                }
                 Invalidate();
             }
         }
@@ -189,7 +191,7 @@ namespace DALLELOR.UI
 
                 // if area rect's top exceeds our area top, fix it
                 if (r.Top < areaRect.Top)
-                    r = new Rectangle(areaRect.Left, 0, areaRect.Width, segmentHeight - (areaRect.Top - r.Top));
+                    r = new Rectangle(areaRect.Left, areaRect.Top, areaRect.Width, segmentHeight - (areaRect.Top - r.Top));
 
                 // fill background
                 e.Graphics.FillRectangle(_areaBrush, r);
@@ -244,7 +246,8 @@ namespace DALLELOR.UI
                         barWidth,
                         h);
 
-                e.Graphics.FillRectangle(new SolidBrush(_barColors[x]), bar);
+                using (var brush = new SolidBrush(_barColors[x]))
+                    e.Graphics.FillRectangle(brush, bar);
             }
         }
 
@@ -255,7 +258,10 @@ namespace DALLELOR.UI
             _data.AddRange(data);
 
             if (_data.Count == 0)
+            {
+                Invalidate();
                 return;
+            }
 
             if (_barColors == null)
                 _barColors = new List<Color>() { Color.RoyalBlue };
