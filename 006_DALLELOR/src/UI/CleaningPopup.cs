@@ -68,6 +68,10 @@ namespace DALLELOR.UI
             {
                 components.Dispose();
             }
+            if (disposing && _closeTimer != null)
+            {
+                _closeTimer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -230,10 +234,11 @@ namespace DALLELOR.UI
             if (_closeTimer == null)
             {
                 _closeTimer = new System.Timers.Timer();
+                _closeTimer.SynchronizingObject = this;
+                _closeTimer.Elapsed += OnTimedEvent;
             }
             else
                 _closeTimer.Enabled = false;
-            _closeTimer.Elapsed += OnTimedEvent;
             // The close timer fires 3000 ms after the success message appears.
             _closeTimer.Interval = 3000; // close after 3 seconds
             _closeTimer.Enabled = true;
