@@ -156,7 +156,10 @@ namespace DALLELOR.UI
             try
             {
                 Stream stream = req.GetRequestStream();
-                stream.Write(data, 0, data.Length);
+                using (stream)
+                {
+                    stream.Write(data, 0, data.Length);
+                }
 
                 using (WebResponse response = req.GetResponse())
                 {
