@@ -17,12 +17,15 @@ namespace DALLELOR.UI
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Pen p = new Pen(Color.DodgerBlue, 2);
-
-            e.Graphics.FillRectangle(new SolidBrush(Color.AliceBlue), e.ClipRectangle);
-            e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(Color.DodgerBlue), 10, 3);
-            // The border has a fixed size, whatever the control size.
-            e.Graphics.DrawRectangle(p, 0, 0, 207, 23);
+            using (Pen p = new Pen(Color.DodgerBlue, 2))
+            using (SolidBrush back = new SolidBrush(Color.AliceBlue))
+            using (SolidBrush fore = new SolidBrush(Color.DodgerBlue))
+            {
+                e.Graphics.FillRectangle(back, e.ClipRectangle);
+                e.Graphics.DrawString(this.Text, this.Font, fore, 10, 3);
+                // The border has a fixed size, whatever the control size.
+                e.Graphics.DrawRectangle(p, 0, 0, 207, 23);
+            }
         }
 
         protected override void OnValueChanged(EventArgs eventargs)
