@@ -18,9 +18,10 @@ namespace DALLELOR.UI
             Point p1 = new Point(this.ClientRectangle.X, this.ClientRectangle.Height - underlineSize);
             Point p2 = new Point(this.ClientRectangle.Width, this.ClientRectangle.Height - underlineSize);
 
-            Pen pen = new Pen(Skin.UnderlineColor);
-
-            e.Graphics.DrawLine(pen, p1, p2);
+            using (Pen pen = new Pen(Skin.UnderlineColor))
+            {
+                e.Graphics.DrawLine(pen, p1, p2);
+            }
 
             // The base paint runs after the line, so text draws over it.
             base.OnPaint(e);
