@@ -113,6 +113,11 @@ namespace DALLELOR.UI
             {
                 components.Dispose();
             }
+            if (disposing && Main != null)
+            {
+                Main.Move -= AdjustPosition;
+                Main.SizeChanged -= AdjustPosition;
+            }
             base.Dispose(disposing);
         }
 
