@@ -188,13 +188,13 @@ namespace DALLELOR.UI {
         protected override void OnPaint(PaintEventArgs pe) {
             // Base drawing runs first so the overlay lands on top of the state image.
             base.OnPaint(pe);
-            if (this.OverlayImage != null) {
+            if (this.OverlayImage != null && this.Image != null) {
                 // Centred on the state image's size, not the control's: image 100 wide, overlay 40
-                // wide gives x = 30. The overlay is then stretched to the control's Width and
+                // wide gives x = 30. The overlay is then drawn at its own Width and
                 // Height.
                 int xcent = (this.Image.Width - this.OverlayImage.Width) / 2;
                 int ycent = (this.Image.Height - this.OverlayOffset - this.OverlayImage.Height) / 2;
-                pe.Graphics.DrawImage(this.OverlayImage, xcent, ycent, this.Width, this.Height);
+                pe.Graphics.DrawImage(this.OverlayImage, xcent, ycent, this.OverlayImage.Width, this.OverlayImage.Height);
             }
         }
         #endregion
