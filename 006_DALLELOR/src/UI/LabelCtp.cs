@@ -188,7 +188,7 @@ namespace DALLELOR.UI
                         var measuredText2 = TextRenderer.MeasureText(tmpText[1], this.Font);
                         // If either half is wider than half the control, the font shrinks by one
                         // point and the control repaints, repeating until both halves fit.
-                        if (measuredText1.Width > this.ClientRectangle.Width / 2 || measuredText2.Width > this.ClientRectangle.Width / 2)
+                        if ((measuredText1.Width > this.ClientRectangle.Width / 2 || measuredText2.Width > this.ClientRectangle.Width / 2) && this.Font.Size - 1 > 0)
                         {
                             this.Font = new Font(this.Font.FontFamily, this.Font.Size - 1, this.Font.Style);
                             this.Refresh();
@@ -209,15 +209,17 @@ namespace DALLELOR.UI
                             e.Graphics.DrawString(tmpText[1], Font, Brushes.White, rectangle1, sfLeft);
                         }
 
-                        // The separator is 4.5pt smaller and centred on the midline.
-                        Font fontSeparator = new Font(this.Font.FontFamily, this.Font.Size - 4.5f, this.Font.Style);
-                        var measuredSeparator = TextRenderer.MeasureText("|", fontSeparator);
-                        Rectangle separatorRectangle = new Rectangle(rectangle1.Width - (measuredSeparator.Width / 2), y, measuredSeparator.Width, measuredSeparator.Height);
-                        using (StringFormat sfsSeparator = new StringFormat())
+                        // The separator is 4.5pt smaller where the font allows, and centred on the midline.
+                        using (Font fontSeparator = this.Font.Size - 4.5f > 0 ? new Font(this.Font.FontFamily, this.Font.Size - 4.5f, this.Font.Style) : new Font(this.Font.FontFamily, this.Font.Size, this.Font.Style))
                         {
-                            sfsSeparator.Alignment = ContentAlignment.MiddleCenter.ConvertContentAlignmentToHorizontalStringAlignment();
-                            sfsSeparator.LineAlignment = ContentAlignment.MiddleCenter.ConvertContentAlignmentToVerticalStringAlignment();
-                            e.Graphics.DrawString("|", fontSeparator, Brushes.White, separatorRectangle, sfsSeparator);
+                            var measuredSeparator = TextRenderer.MeasureText("|", fontSeparator);
+                            Rectangle separatorRectangle = new Rectangle(rectangle1.Width - (measuredSeparator.Width / 2), y, measuredSeparator.Width, measuredSeparator.Height);
+                            using (StringFormat sfsSeparator = new StringFormat())
+                            {
+                                sfsSeparator.Alignment = ContentAlignment.MiddleCenter.ConvertContentAlignmentToHorizontalStringAlignment();
+                                sfsSeparator.LineAlignment = ContentAlignment.MiddleCenter.ConvertContentAlignmentToVerticalStringAlignment();
+                                e.Graphics.DrawString("|", fontSeparator, Brushes.White, separatorRectangle, sfsSeparator);
+                            }
                         }
 
                         Rectangle rectangle2 = new Rectangle(rectangle1.Width, y, (this.ClientRectangle.Width / 2), measuredText1.Height);
@@ -237,9 +239,10 @@ namespace DALLELOR.UI
                         int y = (this.ClientRectangle.Height / 2) - (sizeAsOne.Height / 2) + 10;
                         Rectangle rectangle = new Rectangle(x, y, sizeAsOne.Width, sizeAsOne.Height);
 
-                        Brush stringBrush = new SolidBrush(_foreColor);
-
-                        e.Graphics.DrawString(TextNovi, Font, stringBrush, rectangle, textFromat);
+                        using (Brush stringBrush = new SolidBrush(_foreColor))
+                        {
+                            e.Graphics.DrawString(TextNovi, Font, stringBrush, rectangle, textFromat);
+                        }
                     }
 
                 }
