@@ -34,6 +34,9 @@ namespace DALLELOR.UI
                         // width, closing the gap MeasureString leaves.
                         locationX += e.Graphics.MeasureString(text[i], fonts[i]).Width - 2;
                     }
+                    fontBig.Dispose();
+                    foreach (var brush in brushes)
+                        brush.Dispose();
                 }
                 else
                     base.OnPaint(e);
