@@ -6,13 +6,13 @@ namespace DALLELOR.UI
     {
         public bool LeftAlignment
         {
-            get { return (_flags & TextFormatFlags.Default) == 0; }
+            get { return (_flags & TextFormatFlags.HorizontalCenter) == 0; }
             set
             {
                 if (value)
-                    _flags = _flags | TextFormatFlags.Default;
+                    _flags = _flags & ~TextFormatFlags.HorizontalCenter;
                 else
-                    _flags = _flags & ~TextFormatFlags.Default;
+                    _flags = _flags | TextFormatFlags.HorizontalCenter;
 
                 Invalidate();
             }
