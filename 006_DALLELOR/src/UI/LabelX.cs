@@ -25,6 +25,7 @@ namespace DALLELOR.UI
 
         TextRenderer.DrawText(e.Graphics, s[0], font1, rect1, this.ForeColor);
         TextRenderer.DrawText(e.Graphics, s[1], font2, rect2, this.ForeColor);
+        font2.Dispose();
       }
       else
       {
