@@ -281,6 +281,7 @@ namespace DALLELOR.UI
 
         private readonly object _stateChangedLock = new object();
         private readonly object _userInfoLock = new object();
+        private readonly object _toggleLock = new object();
 
         private void OnVpnStateChanged(object sender, PropertyChangedEventArgs e)
         {
@@ -866,7 +867,14 @@ namespace DALLELOR.UI
             // got the cluster we were waiting for
             if (_manualResetWaitCluster != null && !_manualResetWaitCluster.SafeWaitHandle.IsClosed)
             {
-                _manualResetWaitCluster.Set();
+                try
+                {
+                    _manualResetWaitCluster.Set();
+                }
+                catch (ObjectDisposedException ex)
+                {
+                    LoggerVpn.TraceMessageEx(ex.Message, ex.StackTrace);
+                }
             }
         }
 
@@ -1175,6 +1183,8 @@ namespace DALLELOR.UI
             if (fpResults != null)
             {
                 // clear the results
+                for (var i = fpResults.Controls.Count - 1; i >= 0; i--)
+                    fpResults.Controls[i].Dispose();
                 fpResults.Controls.Clear();
                 if (clusters != null && clusters.Count > 0)
                 {
@@ -1202,6 +1212,7 @@ namespace DALLELOR.UI
                         }
                     }
 
+                    pbDrop.Click -= OnDropArrow_Click;
                     pbDrop.Click += OnDropArrow_Click;
                 }
                 else
@@ -1816,8 +1827,8 @@ namespace DALLELOR.UI
         /// </summary>
         private void DisconnectVpn()
         {
-            Wrapper.VpnDeactivate();
             _vpnDisconnected = new ManualResetEvent(false);
+            Wrapper.VpnDeactivate();
             _vpnDisconnected.WaitOne(33333);
             _vpnDisconnected.Close();
             ConnectedVpnClusterResult = null;
@@ -1913,8 +1924,8 @@ namespace DALLELOR.UI
         }
 
         /// <summary>
-        /// Calls must come in false/true pairs. An extra true adds a second subscription, and the
-        /// handler then runs twice per change. An extra false leaves it detached. Once
+        /// Calls must come in false/true pairs. Enabling attaches the handler at most once, so an
+        /// extra true does not add a second subscription. An extra false leaves it detached. Once
         /// MainForceClose is true, enabling also removes the handler, so no state change is handled
         /// after the main window goes away.
         /// </summary>
@@ -1924,7 +1935,11 @@ namespace DALLELOR.UI
             {
                 if (enable && !MainForceClose) 
                 {
-                    _vpnStates.PropertyChanged += OnVpnStateChanged;
+                    lock (_toggleLock)
+                    {
+                        _vpnStates.PropertyChanged -= OnVpnStateChanged;
+                        _vpnStates.PropertyChanged += OnVpnStateChanged;
+                    }
                 }
                 else 
                 {
