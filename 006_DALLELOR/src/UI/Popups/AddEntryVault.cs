@@ -198,8 +198,7 @@ namespace DALLELOR.UI.Popups
             // passed.
             if (e.KeyCode == Keys.Return && this.btnOk.Enabled)
             {
-                this.DialogResult = DialogResult.OK;
-                this.Close();
+                this.btnOk_Click(null, null);
             }
 
             if (e.KeyCode == Keys.Escape)
@@ -531,6 +530,8 @@ namespace DALLELOR.UI.Popups
                     this._fromAddCategoryDialog = true;
                     this.SetCategory(newCategory);
                 }
+
+                popCategory.Dispose();
             }
 
             this.Visible = true;
