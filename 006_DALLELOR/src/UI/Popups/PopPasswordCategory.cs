@@ -36,12 +36,13 @@ namespace DALLELOR.UI.Popups
 		{
             InitializeComponent();
 
-            // With no owner, setup stops here and the designer defaults stay in place.
+            // Starts disabled because the name box is empty and TextChanged has not fired yet.
+            this.btnOk.Enabled = false;            
+
+            // With no owner, the rest of setup stops here and the remaining designer defaults stay in place.
             if (owner == null)
                 return;
 
-            // Starts disabled because the name box is empty and TextChanged has not fired yet.
-            this.btnOk.Enabled = false;            
             this.Owner = main = owner;
 
             this.StartPosition = FormStartPosition.CenterParent;
@@ -91,7 +92,7 @@ namespace DALLELOR.UI.Popups
         {
             // Blank or whitespace-only names, and names HasCategory already reports, keep OK
             // disabled.
-            if (txtName.TextLength > 0 && !string.IsNullOrWhiteSpace(txtName.Text))
+            if (main != null && txtName.TextLength > 0 && !string.IsNullOrWhiteSpace(txtName.Text))
             {
 				if (!main.PasswordManager.HasCategory(txtName.Text))
 				{
