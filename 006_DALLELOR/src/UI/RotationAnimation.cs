@@ -12,12 +12,13 @@ namespace DALLELOR.UI
         private float _angle;
         private float _alpha;
         private Image _image;
+        private Image _frame;
 
         public RotationAnimation()
         {
-            _fps = 30;
             _timer = new Timer();
             _timer.Tick += OnTick;
+            FramesPerSecond = 30;
         }
 
         public void Start()
@@ -36,6 +37,15 @@ namespace DALLELOR.UI
             _timer.Stop();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void OnTick(object sender, EventArgs e)
         {
             _angle += _alpha;
@@ -45,7 +55,10 @@ namespace DALLELOR.UI
                 _angle = 0;
             }
 
-            Image = (Image)RotateImage(_image, new PointF(Image.Width * 0.5f, Image.Height * 0.5f), _angle);
+            Image frame = (Image)RotateImage(_image, new PointF(Image.Width * 0.5f, Image.Height * 0.5f), _angle);
+            Image = frame;
+            _frame?.Dispose();
+            _frame = frame;
         }
 
         public static Bitmap RotateImage(Image image, PointF offset, float angle)
