@@ -52,10 +52,13 @@ namespace DALLELOR.UI
         private void OnLoad(object sender, EventArgs e)
         {
             imgImage.Image = ImageNormal;
-            leDamage.Images.Add(Resources.bar1);
-            leDamage.Images.Add(Resources.bar2);
-            leDamage.Images.Add(Resources.bar3);
-            leDamage.Images.Add(Resources.bar4);
+            if (Original == null)
+            {
+                leDamage.Images.Add(Resources.bar1);
+                leDamage.Images.Add(Resources.bar2);
+                leDamage.Images.Add(Resources.bar3);
+                leDamage.Images.Add(Resources.bar4);
+            }
 
             // The progress bar's initial visibility follows IsActive.
             if (ProgressBarControl != null)
@@ -285,7 +288,10 @@ namespace DALLELOR.UI
                 element.ImageNormal = this.ImageActive;
             }
             else
+            {
+                element.ImageActive = this.ImageActive;
                 element.ImageNormal = this.ImageNormal;
+            }
 
             return element;
         }
