@@ -355,7 +355,7 @@ namespace DALLELOR.UI.Screens
             {
                 // Forms are matched by Name, so any form named "MainWindow" stays open. An
                 // exception ends the loop, and the remaining forms are left open.
-                for (int i = 0; i < Application.OpenForms.Count; i++)
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
                 {
                     if (Application.OpenForms[i].Name != "MainWindow")
                         Application.OpenForms[i].Close();
@@ -570,7 +570,7 @@ namespace DALLELOR.UI.Screens
                         if (ScanState == ScanStates.InProgress || ScanState == ScanStates.NotStarted)
                         {
                             Logger.Write("Scheduled task cannot be performed while scan is in progress.", false);
-                            return;
+                            continue;
                         }
                         var selection = argument.Substring(argument.IndexOf(':') + 1);
                         var check = TypeConversion.IntOrNull(selection);
