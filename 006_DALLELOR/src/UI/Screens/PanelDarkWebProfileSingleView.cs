@@ -180,7 +180,7 @@ namespace DALLELOR.UI.Screens
                 if (profile?.Source != null)
                 {
                     string searchValue = profile.Source.Name;
-                    string desc = profile.Source.Description;
+                    string desc = profile.Source.Description ?? string.Empty;
 
                     if (!String.IsNullOrWhiteSpace(searchValue))
                     {
@@ -190,10 +190,10 @@ namespace DALLELOR.UI.Screens
 
                         if (match.Success)
                         {
-                            string[] parts = Regex.Split(desc, Regex.Escape(searchValue));
+                            string[] parts = new Regex(Regex.Escape(searchValue)).Split(desc, 2);
 
-                            // Only the text before the first occurrence and the text up to the
-                            // next one are used. String3 takes TextColorString3 (orange), so the
+                            // The text before the first occurrence and all the text after it
+                            // are used. String3 takes TextColorString3 (orange), so the
                             // name stands out between two runs of body text.
                             string str1 = parts[0];
                             string str2 = match.Value;
@@ -207,7 +207,7 @@ namespace DALLELOR.UI.Screens
                         else 
                         {
                             this.wpfTextBlockDescription.String1 = Strings.Description.EnsureEndsWithTwoDots();
-                            this.wpfTextBlockDescription.String2 = profile.Source.Description.EnsureEndsWithDot();
+                            this.wpfTextBlockDescription.String2 = desc.EnsureEndsWithDot();
                             this.wpfTextBlockDescription.String3 = String.Empty;
                             this.wpfTextBlockDescription.String4 = String.Empty;
                         }
@@ -266,6 +266,7 @@ namespace DALLELOR.UI.Screens
             // 660, the line runs from 220 to 770.
             Point p2 = new Point((this.transparentTableLayoutPanel1.Location.X / 2) + this.transparentTableLayoutPanel1.Width, this.transparentTableLayoutPanel1.Location.Y + (sum));
             e.Graphics.DrawLine(penBlack, p1, p2);
+            penBlack.Dispose();
         }
     }
 }
