@@ -80,6 +80,8 @@ namespace DALLELOR.UI.Screens
 
                     // The old state is reset before parsing. If the JSON fails to parse, no tiles
                     // are shown and the title keeps its previous text.
+                    foreach (var oldButton in ProfileButtons)
+                        oldButton.Dispose();
                     ProfileButtons.Clear();
                     _imageCount = 0;
                     _currentIndex = 0;
