@@ -269,8 +269,8 @@ namespace DALLELOR.UI.Screens
                 // the vertical scroll bar.
                 list.Columns[0].Width = (int)(_listCategoryInitialWidthColumn0 - 9 * MainWindow.DpiRatio);
                 list.Columns[1].Width = (int)(_listCategoryinitialWidthColumn1 - 9 * MainWindow.DpiRatio);
-                list.Columns[2].Width = (int)(_listCategoryinitialWidthColumn2 * MainWindow.DpiRatio);
-                list.Columns[3].Width = (int)(_listCategoryinitialWidthColumn3 * MainWindow.DpiRatio);
+                list.Columns[2].Width = _listCategoryinitialWidthColumn2;
+                list.Columns[3].Width = _listCategoryinitialWidthColumn3;
             }
             else
             {
@@ -401,7 +401,14 @@ namespace DALLELOR.UI.Screens
             var s3 = new GLSubItem {ImageIndex = GetSeverityImage(doc.Type), ImageAlignment = HorizontalAlignment.Center};
 
             item.SubItems.AddRange(new[] { s, s1, s2, s3 });
-            list.Items.Add(item);
+            if (list.InvokeRequired)
+            {
+                list.Invoke(new MethodInvoker(() => list.Items.Add(item)));
+            }
+            else
+            {
+                list.Items.Add(item);
+            }
 
             // Scrolls only for rows added from a scanner thread, and only past 11 rows. At 96 DPI
             // the list is 288 px tall with a 24 px header and 24 px rows, so (288 - 24) / 24 = 11
@@ -472,7 +479,7 @@ namespace DALLELOR.UI.Screens
                 SetCheckAllState(list.Columns[0].Checked);
                 btnEncrypt.Enabled = btnIgnore.Enabled = GetCheckedCount() > 0;
             }
-            if (e.ColumnIndex == 2)
+            if (e.ColumnIndex == 2 && !_bwExport.IsBusy)
             {
                 // isAscending starts false, so toggling both flags makes the first click sort
                 // ascending. Each later click reverses the order.
@@ -1142,7 +1149,7 @@ namespace DALLELOR.UI.Screens
 
             // The names Quarantine.Add reported as skipped. The dialog appears only when there is
             // at least one.
-            List<string> skippedFilesResult = (List<string>)e.Result;
+            List<string> skippedFilesResult = (e.Error == null && !e.Cancelled) ? (List<string>)e.Result : null;
             if (skippedFilesResult != null && skippedFilesResult.Count > 0)
             {
                 Main.scrFilesManager.ShowSkippedDialog(skippedFilesResult);
@@ -1151,9 +1158,9 @@ namespace DALLELOR.UI.Screens
 
         private void bwEncrypt_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            // Takes the same lock as the worker's buckets. If it is not obtained within 10
-            // seconds, this update is not shown.
-            if (list != null && mx.WaitOne(10000))
+            // Takes the same lock as the worker's buckets. If it is not free at once, this
+            // update is not shown.
+            if (list != null && mx.WaitOne(0))
             {
                 // Shown without scaling, because the worker reports bucket numbers 1..100, which
                 // are already percentages.
@@ -1285,13 +1292,13 @@ namespace DALLELOR.UI.Screens
             {
                 if (Main.ScanState == ScanStates.Done || Main.ScanState == ScanStates.Canceled)
                 {
-                    // Reads Document.Checked rather than the row's check. list.Items is not
+                    // Reads the row's check rather than Document.Checked. list.Items is not
                     // changed here, so enumerating it while removing from FoundDocuments is fine,
                     // and UpdateGui rebuilds the rows afterwards.
                     foreach (var glItem in list.Items)
                     {
                         var doc = ((GLItem)glItem).Tag as Document;
-                        if (doc.Checked)
+                        if (((GLItem)glItem).SubItems[0].Checked)
                         {
                             Main.Engine.DocumentsScanner.FoundDocuments.Remove(doc);
                             Main.Engine.DocumentsScanner.Excluded.Add(doc);
@@ -1344,6 +1351,7 @@ namespace DALLELOR.UI.Screens
         {
             // A fresh ToolTip per cell keeps the last cell's text from showing on the next one.
             _tooltip.RemoveAll();
+            _tooltip.Dispose();
             _tooltip = new ToolTip();
         }
 
