@@ -45,7 +45,7 @@ namespace DALLELOR.UI.Screens
             glRecentlyAddedBreaches.SuperFlatClickedColor = glLargestBreaches.SuperFlatClickedColor =
                 Skin.List.BackgroundColor;
             glRecentlyAddedBreaches.SelectedTextColor = glLargestBreaches.SelectedTextColor =
-                glBiggestBreches.SelectedTextColor = Skin.List.BackgroundColor;
+                glBiggestBreches.SelectedTextColor = globalText;
            
             glBiggestBreches.BackColor =
                 glLargestBreaches.BackColor = glRecentlyAddedBreaches.BackColor = 
@@ -676,6 +676,8 @@ namespace DALLELOR.UI.Screens
 
         private void ClientWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                return;
             // Results and the element-to-label map are cleared together so a click never finds a
             // label from an earlier search.
             fpResult.Controls.Clear();
