@@ -222,8 +222,11 @@ namespace DALLELOR.UI.Screens
 				Thread.Sleep(50);
 				Application.DoEvents();
 			}
-			Main.TpPwnedText = true;
-			Main.ScanState = ScanStates.Done;
+			if (Main != null)
+			{
+				Main.TpPwnedText = true;
+				Main.ScanState = ScanStates.Done;
+			}
 			PanelVisible = VisiblePanel.PanelResult;
 			pnlSearchResult.BringToFront();
 		}
@@ -325,6 +328,7 @@ namespace DALLELOR.UI.Screens
 			{
 				Thread.Sleep(50);
 				this.Invalidate();
+				Application.DoEvents();
 			}
 
 			panelDarkWebProfiles1.UpdateControls(_searchValues);
