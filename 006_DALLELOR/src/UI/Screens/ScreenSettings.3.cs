@@ -434,14 +434,9 @@ namespace DALLELOR.UI.Screens
             using (TaskService ts = ScheduledTasks.Connect())
             {
                 // Every task this screen creates is named "<LabelNameNoSpace>_<txtName>". An
-                // existing task with the same name is deleted first, so applying again replaces
-                // it.
+                // existing task with the same name is replaced by the CreateOrUpdate registration
+                // below, so applying again replaces it.
                 var strName = string.Format("{0}_{1}", LabelSetup.LabelNameNoSpace, txtName.Text);
-
-                if(FindTask(strName) != null)
-                {
-                    DeleteTaskFromScheduler(strName);
-                }
 
                 // Create a new task definition and assign properties
                 TaskDefinition td = ts.NewTask();
@@ -715,8 +710,8 @@ namespace DALLELOR.UI.Screens
                     }
                 }
             }
-            else
-                return null;
+            else if (task.Definition.Triggers.Count > 0)
+                newTask.StartDt = task.Definition.Triggers[0].StartBoundary;
             return newTask;
         }
 
