@@ -140,6 +140,7 @@ namespace DALLELOR.UI.Screens
         {
             // A fresh tooltip per cell keeps the previous cell's text from lingering.
             _tooltip.RemoveAll();
+            _tooltip.Dispose();
             _tooltip = new ToolTip();
         }
 
