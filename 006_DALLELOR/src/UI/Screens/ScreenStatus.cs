@@ -604,7 +604,18 @@ namespace DALLELOR.UI.Screens
                 users = this.lctpUserAndPassword.IssueCount;
             }
 
-            this.IssueCount = cookiesAndUrls + profiles + users;
+            int total = cookiesAndUrls + profiles + users;
+            if (this.lIssueCount.InvokeRequired)
+            {
+                this.lIssueCount.BeginInvoke((System.Windows.Forms.MethodInvoker)(() =>
+                {
+                    this.IssueCount = total;
+                }));
+            }
+            else
+            {
+                this.IssueCount = total;
+            }
             UpdateIssuesCountLabelText();
             return true;
         }
