@@ -577,11 +577,11 @@ namespace DALLELOR.UI.Screens
             this.transparentTableLayoutPanelNumbers.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
             this.transparentTableLayoutPanelNumbers.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
             this.transparentTableLayoutPanelNumbers.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
-            this.transparentTableLayoutPanelNumbers.Controls.Add(this.lbNum3, 0, 0);
-            this.transparentTableLayoutPanelNumbers.Controls.Add(this.lbNum2, 0, 0);
+            this.transparentTableLayoutPanelNumbers.Controls.Add(this.lbNum3, 2, 0);
+            this.transparentTableLayoutPanelNumbers.Controls.Add(this.lbNum2, 1, 0);
             this.transparentTableLayoutPanelNumbers.Controls.Add(this.lbNum1, 0, 0);
-            this.transparentTableLayoutPanelNumbers.Controls.Add(this.lbNum5, 3, 0);
-            this.transparentTableLayoutPanelNumbers.Controls.Add(this.lbNum4, 2, 0);
+            this.transparentTableLayoutPanelNumbers.Controls.Add(this.lbNum5, 4, 0);
+            this.transparentTableLayoutPanelNumbers.Controls.Add(this.lbNum4, 3, 0);
             this.transparentTableLayoutPanelNumbers.Location = new System.Drawing.Point(357, 354);
             this.transparentTableLayoutPanelNumbers.Margin = new System.Windows.Forms.Padding(0);
             this.transparentTableLayoutPanelNumbers.Name = "transparentTableLayoutPanelNumbers";
