@@ -67,7 +67,7 @@ namespace DALLELOR.UI {
 
         [Category("Behavior")]
         [Description("Moramo smaknuti text kako bi to sve lepo izgledalo.")]
-        [DefaultValue(true)]
+        [DefaultValue(0)]
         public int HorizontalniPomakTexta {
             get {
                 return _smakH;
