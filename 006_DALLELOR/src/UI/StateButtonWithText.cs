@@ -70,7 +70,7 @@ namespace DALLELOR.UI {
         /// </summary>
         [Category("Behavior")]
         [Description("Moramo smaknuti text kako bi to sve lepo izgledalo.")]
-        [DefaultValue(true)]
+        [DefaultValue(0)]
         public int HorizontalniPomakTexta {
             get {
                 return _smakH;
