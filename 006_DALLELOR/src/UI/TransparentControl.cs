@@ -56,7 +56,9 @@ namespace DALLELOR.UI {
                     int x = (int)((_image.Width * ratio) / 2f) - (size.Width / 2);
                     int y = (int)((_image.Height * ratio) / 2f) - (size.Height / 2);
                     Rectangle rect = new Rectangle(x, y, size.Width, size.Height);
-                    e.Graphics.DrawString(Text, Font, new SolidBrush(Skin.ScanSpinnerColor), rect, sf);
+                    using (var brush = new SolidBrush(Skin.ScanSpinnerColor)) {
+                        e.Graphics.DrawString(Text, Font, brush, rect, sf);
+                    }
                 }
             }
         }
