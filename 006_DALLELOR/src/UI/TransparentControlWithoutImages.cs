@@ -87,7 +87,8 @@ namespace DALLELOR.UI
 
                         var txtSize = TextRenderer.MeasureText(Text, Font);
 
-                        gg.DrawString(Text, Font, new SolidBrush(ForeColor), ClientRectangle, strFormat);
+                        using (var brush = new SolidBrush(ForeColor))
+                            gg.DrawString(Text, Font, brush, ClientRectangle, strFormat);
                     }
                 }
                 base.OnTextChanged(e);
