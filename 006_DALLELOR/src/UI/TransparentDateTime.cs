@@ -132,6 +132,8 @@ namespace DALLELOR.UI
             {
                 components.Dispose();
             }
+            if (disposing)
+                _borderPen.Dispose();
             base.Dispose(disposing);
         }
 
