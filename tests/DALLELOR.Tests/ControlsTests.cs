@@ -518,6 +518,18 @@ namespace DALLELOR.Tests
         }
 
         [Fact]
+        public void PasswordBoxShowsMasksAndKeepsWhatIsTyped()
+        {
+            using (var box = new TransparentTextBox { ShowAsterisks = true })
+            {
+                foreach (var c in "pw1")
+                    box.Text += c;
+                Assert.Equal("pw1", box.TextString);
+                Assert.Equal("\u25CF\u25CF\u25CF", box.Text);
+            }
+        }
+
+        [Fact]
         public void ResultElementReportsClicksOnItsParts()
         {
             var element = new ResultElement { Title = "Breach", InfoText = "Info" };

@@ -71,6 +71,7 @@ namespace DALLELOR.UI {
 
         private StringBuilder _text;
         private Pen _borderPen;
+        private bool _settingMaskedText;
 
         /// <summary>
         /// This is kept in step with input only while ShowAsterisks is set; it then holds the real
@@ -91,6 +92,7 @@ namespace DALLELOR.UI {
             Size sizeWithPadding = TextRenderer.MeasureText(g, "0", Font, ClientRectangle.Size);
             Size sizeWithNoPadding = TextRenderer.MeasureText(g, "0", Font, ClientRectangle.Size, TextFormatFlags.NoPadding);
             widthAdjustmentForStartSelect0 = sizeWithPadding.Width - sizeWithNoPadding.Width;
+            g.Dispose();
 
 
             SetStyle(ControlStyles.UserPaint
@@ -195,10 +197,13 @@ namespace DALLELOR.UI {
 
                 Rectangle re = new Rectangle(x, ClientRectangle.Y, size.Width + widthAdjust, size.Height);
 
-                e.Graphics.FillRectangle(new SolidBrush(HighlightColor), re);
+                using (SolidBrush highlightBrush = new SolidBrush(HighlightColor)) {
+                    e.Graphics.FillRectangle(highlightBrush, re);
+                }
 
             }
 
+            _borderPen.Dispose();
             _borderPen = new Pen(BorderColor, 2);
             e.Graphics.DrawRectangle(_borderPen, ClientRectangle.X , ClientRectangle.Y, ClientRectangle.Width, ClientRectangle.Height);
             TextRenderer.DrawText(e.Graphics, Text, Font, new Point(ClientRectangle.X, ClientRectangle.Y), ForeColor);
@@ -228,7 +233,7 @@ namespace DALLELOR.UI {
             // A change of exactly one character longer or shorter is taken as typing or deleting
             // at the end of _text. Any other change, including an equal length, rebuilds _text
             // from Text as it stands.
-            if (ShowAsterisks) {
+            if (ShowAsterisks && !_settingMaskedText) {
                 if (_text.Length < Text.Length) { //it SHOULD contain more text
 
                     if (Text.Length == _text.Length + 1) { //whose length is only one more char
@@ -249,11 +254,13 @@ namespace DALLELOR.UI {
                     }
                 }
 
+                _settingMaskedText = true;
                 if (PasswordChar == '\0') {
                     Text = _text.ToString().MaskString('●');
                 } else {
                     Text = _text.ToString().MaskString(PasswordChar);
                 }
+                _settingMaskedText = false;
 
                 // Puts the caret after the masked text so the next edit lands at the end.
                 Select(Text.Length, 0);
