@@ -106,6 +106,13 @@ namespace DALLELOR
                 if (!updater.IsUpdateAvailable() && !forceUpdate)
                 {
                     _log.Write(@"No update");
+                    if (_updateOnStartup)
+                    {
+                        _timer.Interval = _updateInterval <= 0 ? NoTimerInterval : _updateInterval * 60 * 1000;
+                        _updateOnStartup = false;
+                        if (_timer.Interval == NoTimerInterval)
+                            _timer.Stop();
+                    }
                     return;
                 }
 
@@ -172,7 +179,9 @@ namespace DALLELOR
                     // set and the alert timer stays stopped.
                     if (Helper.ErrorCanUpdateDefs)
                     {
-                        _timer.Interval = _updateInterval * 60 * 1000; // restore update interval
+                        _timer.Interval = _updateInterval <= 0 ? NoTimerInterval : _updateInterval * 60 * 1000; // restore update interval
+                        if (_timer.Interval == NoTimerInterval)
+                            _timer.Stop();
                     }
 
                     Helper.ErrorCanUpdateDefs = false;
@@ -212,6 +221,8 @@ namespace DALLELOR
             if (_updateOnStartup == false)
             { 
                 _timer.Interval = _updateInterval <= 0 ? NoTimerInterval : _updateInterval * 60 * 1000;
+                if (_timer.Interval == NoTimerInterval)
+                    _timer.Stop();
                 // Only a stopped timer is started. Setting Interval on a running timer restarts
                 // its countdown.
                 if (_timer.Enabled == false && _timer.Interval != NoTimerInterval)

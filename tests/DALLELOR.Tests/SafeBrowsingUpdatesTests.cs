@@ -176,6 +176,10 @@ namespace DALLELOR.Tests
                 manager.OnChanged();
                 Assert.Equal(LocalSettings.DefinitionsUpdateInterval * 60000, timer.Interval);
                 Assert.True(timer.Enabled);
+                // Updates off: the timer stops.
+                LocalSettings.DefinitionsUpdateInterval = 0;
+                manager.OnChanged();
+                Assert.False(timer.Enabled);
 
                 pending.SetValue(manager, true);
                 var changed = timer.Interval;
