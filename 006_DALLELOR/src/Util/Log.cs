@@ -66,9 +66,11 @@ namespace Util {
           if (size > 1048576) {
             string filename = Path.GetFileNameWithoutExtension(logFilePath);
             string extension = Path.GetExtension(logFilePath);
+            string folder = Path.GetDirectoryName(_logFile);
+            if (String.IsNullOrEmpty(folder)) folder = ".";
             // The pattern matches the log itself, earlier backups and any other file whose name
             // starts with the same stem.
-            var dir = Directory.GetFiles(Path.GetDirectoryName(_logFile), (filename + "*"));
+            var dir = Directory.GetFiles(folder, (filename + "*"));
             int maximumNumber = 0;
             foreach (var item in dir) {
               // Takes the run of digits just before the last dot; a name with no such digits
@@ -87,7 +89,7 @@ namespace Util {
             // One past the highest number found, so the files above lead to a backup named
             // vpn3.log.
             maximumNumber++;
-            var backupFile = Path.GetDirectoryName(_logFile) + "\\" + filename + maximumNumber + extension;
+            var backupFile = folder + "\\" + filename + maximumNumber + extension;
             // Copy first, then empty the log. If the copy throws, truncation is skipped and the
             // entries stay in place.
             File.Copy(_logFile, backupFile, true);
@@ -343,7 +345,9 @@ namespace Util {
           if (size > 1048576) {
             string filename = Path.GetFileNameWithoutExtension(logFilePath);
             string extension = Path.GetExtension(logFilePath);
-            var dir = Directory.GetFiles(Path.GetDirectoryName(_logFile), (filename + "*"));
+            string folder = Path.GetDirectoryName(_logFile);
+            if (String.IsNullOrEmpty(folder)) folder = ".";
+            var dir = Directory.GetFiles(folder, (filename + "*"));
             int maximumNumber = 0;
             foreach (var item in dir) {
               // The digits before the last dot give the backup number, so vpn.log, vpn1.log and
@@ -360,7 +364,7 @@ namespace Util {
               }
             }
             maximumNumber++;
-            var backupFile = Path.GetDirectoryName(_logFile) + "\\" + filename + maximumNumber + extension;
+            var backupFile = folder + "\\" + filename + maximumNumber + extension;
             // Copy before truncating, so a failed copy leaves the log intact.
             File.Copy(_logFile, backupFile, true);
             File.WriteAllText(_logFile, String.Empty);
