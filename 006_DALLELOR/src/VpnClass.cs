@@ -157,6 +157,7 @@ namespace DALLELOR
             if (!onlineStatus)
             {
                 LoggerVpn.TraceMessage("Online false  end time: " + DateTime.Now.ToShortTimeString());
+                ThreadFinished();
                 return;
             }
 
@@ -168,6 +169,7 @@ namespace DALLELOR
 
             if (!RunVpnControl())
             {
+                ThreadFinished();
                 return;
             }
 
@@ -180,6 +182,7 @@ namespace DALLELOR
             if (!ControlConnected())
             {
                 LoggerVpn.TraceMessage("Unable to run VpnControl");
+                ThreadFinished();
                 return;
             }
 
@@ -250,7 +253,11 @@ namespace DALLELOR
                 return;
             }
 
-            InitializeVpn();
+            if (!InitializeVpn())
+            {
+                ThreadFinished();
+                return;
+            }
 
             if (_stopThreadFlag)
             {
@@ -447,7 +454,7 @@ namespace DALLELOR
                 _logCallback);
 
             LoggerVpn.TraceMessage(initResult.ToString());
-            return initResult.Equals(Wrapper.InitResult.INIT_SUCCESS);
+            return !initResult.Equals(Wrapper.InitResult.INIT_FAIL);
         }
 
         private void SdkClustersListCallback(string xmlClustersList)
@@ -555,9 +562,10 @@ namespace DALLELOR
             clientSocket.BeginConnect(ipEndPoint, ConnectCallback, clientSocket);
 
             //Wait for service connection
-            if (ConnectSocket != null) ConnectSocket.WaitOne(20000);
+            var connected = ConnectSocket != null && ConnectSocket.WaitOne(20000);
+            clientSocket.Close();
             //Return service connection result
-            return true;
+            return connected;
         }
 
         /// <summary>
