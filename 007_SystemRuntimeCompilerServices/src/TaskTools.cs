@@ -52,7 +52,10 @@ namespace Util
                         return p.ExitCode == 0;
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    Logger.Write("Failed: {0}", ex.Message);
+                }
             }
             return false;
         }
