@@ -17,7 +17,8 @@ namespace Tracking
 
             try
             {
-                var proc = new Process();
+                using (var proc = new Process())
+                {
                 var chromePath = Setup.Helper.GetChromePath().Item1;
                 var chromeOldPath = Setup.Helper.GetChromeOldPath().Item1;
 
@@ -42,6 +43,7 @@ namespace Tracking
 
                 proc.Start();
                 return true;
+                }
             }
             catch (Exception e)
             {
@@ -65,7 +67,8 @@ namespace Tracking
 
             try
             {
-                var proc = new Process();
+                using (var proc = new Process())
+                {
                 var chromePath = Setup.Helper.GetChromePath().Item1;
                 var chromeOldPath = Setup.Helper.GetChromeOldPath().Item1;
 
@@ -92,6 +95,7 @@ namespace Tracking
 
                 proc.Start();
                 return ExtensionInstallStateReturnValue.Installed;
+                }
             }
             catch (Exception e)
             {
