@@ -63,7 +63,7 @@ namespace Tracking
                         p.Refresh();
                         if (!p.HasExited)
                         {
-                            p.Close();
+                            p.CloseMainWindow();
                             Thread.Sleep(100);
                         }
                     }
