@@ -71,19 +71,27 @@ namespace Tracking
             if (processesByName.Length == 0)
                 return false;
 
-            foreach (var process in processesByName)
+            try
             {
-                try
+                foreach (var process in processesByName)
                 {
-                    if (!process.HasExited && process.MainWindowHandle != IntPtr.Zero)
-                        return true;
-                }
-                catch (Exception)
-                {
+                    try
+                    {
+                        if (!process.HasExited && process.MainWindowHandle != IntPtr.Zero)
+                            return true;
+                    }
+                    catch (Exception)
+                    {
 
+                    }
                 }
+                return false;
             }
-            return false;
+            finally
+            {
+                foreach (var process in processesByName)
+                    process.Dispose();
+            }
         }
 
         public static bool IsExtensionEdgeChromiumInstalledOffline()
