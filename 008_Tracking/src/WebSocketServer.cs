@@ -1,6 +1,7 @@
 using Setup;
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.WebSockets;
@@ -20,7 +21,7 @@ namespace Tracking
         public event WriteLog OnWriteLog;
         public event TextRecvd OnTextMsgRecvd;
 
-        private readonly CancellationTokenSource _cancelationSource = new CancellationTokenSource();
+        private CancellationTokenSource _cancelationSource = new CancellationTokenSource();
         private readonly HttpListener _listener = new HttpListener();
         private CancellationToken _webSocketCancelation;
         private int _socketId = 0;
@@ -28,6 +29,7 @@ namespace Tracking
 
         public async void Start()
         {
+            if (_cancelationSource.IsCancellationRequested) { _cancelationSource = new CancellationTokenSource(); }
             _webSocketCancelation = _cancelationSource.Token;
 
             try
@@ -140,6 +142,7 @@ namespace Tracking
             try
             {
                 var receiveBuffer = new Byte[10240];
+                var messageBytes = new MemoryStream();
 
                 while (ws.State == WebSocketState.Open)
                 {
@@ -158,8 +161,13 @@ namespace Tracking
                     }
                     else if(data.MessageType == WebSocketMessageType.Text)
                     {
-                        var msg = Encoding.UTF8.GetString(receiveBuffer, 0, data.Count);
-                        OnTextMsgRecvd?.Invoke(msg);
+                        messageBytes.Write(receiveBuffer, 0, data.Count);
+                        if (data.EndOfMessage)
+                        {
+                            var msg = Encoding.UTF8.GetString(messageBytes.GetBuffer(), 0, (int)messageBytes.Length);
+                            messageBytes.SetLength(0);
+                            OnTextMsgRecvd?.Invoke(msg);
+                        }
                     }
                     else  //binary
                     {
@@ -184,7 +192,7 @@ namespace Tracking
 
         private async Task WatchForBroadcasts(int socketId, WebSocket socket, CancellationToken socketToken)
         {
-            while (!socketToken.IsCancellationRequested)
+            while (!socketToken.IsCancellationRequested && _broadcastQueues.ContainsKey(socketId))
             {
                 Int32 closeFlag = 0;
 
