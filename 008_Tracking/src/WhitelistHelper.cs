@@ -79,8 +79,8 @@ namespace Tracking
                     var cloud = DateTime.Parse(
                         date,
                         new CultureInfo("en-US", true));
-                    var d1 = new DateTime(local.Year, local.Month, local.Day, 0, 0, 0);
-                    var d2 = new DateTime(cloud.Year, cloud.Month, cloud.Day, 0, 0, 0);
+                    var d1 = local;
+                    var d2 = DateTime.FromOADate(modifyFormat);
                     int result = DateTime.Compare(d2, d1);
 
                     if (clouds.Count > 0)
@@ -125,8 +125,8 @@ namespace Tracking
                             }
                         }
 
-                        list = new List<UrlExt>();
-                        foreach (var item in listStr)
+                        var existing = new HashSet<string>(list.Select(u => u.Url), StringComparer.OrdinalIgnoreCase);
+                        foreach (var item in listStr.Where(s => !existing.Contains(s)).ToList())
                         {
                             list.Add(new UrlExt(item.ToLower(), 0, Helper.DateTimeToUnixTimestampLong(DateTime.Now)));
                             Logger.Write("Whitelist: " + item + " " + Helper.DateTimeToUnixTimestampLong(DateTime.Now).ToString(), false);
@@ -153,8 +153,8 @@ namespace Tracking
 
                     Logger.Write("Remote Whitelist downloaded!", false);
 
-                    list = new List<UrlExt>();
-                    foreach (var item in listStr)
+                    var existing = new HashSet<string>(list.Select(u => u.Url), StringComparer.OrdinalIgnoreCase);
+                    foreach (var item in listStr.Where(s => !existing.Contains(s)).ToList())
                     {
                         list.Add(new UrlExt(item.ToLower(), 0, Helper.DateTimeToUnixTimestampLong(DateTime.Now)));
                         Logger.Write("Whitelist: " + item + " " + Helper.DateTimeToUnixTimestampLong(DateTime.Now).ToString(), false);

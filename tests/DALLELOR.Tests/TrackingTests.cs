@@ -433,8 +433,8 @@ namespace DALLELOR.Tests
             PutCloudWhitelist("Cloud.example\nads.example", DateTime.UtcNow);
             TrackingController.StartListeningExtensions();
 
-            // The first download replaces the list.
-            Assert.Equal(new[] { "cloud.example", "ads.example" }, UrlExclusionsWhiteList.Load().Select(u => u.Url));
+            // The first download adds the cloud sites to the user's list.
+            Assert.Equal(new[] { "mine.example", "cloud.example", "ads.example" }, UrlExclusionsWhiteList.Load().Select(u => u.Url));
             Assert.True(File.Exists(Path.Combine(Helper.DocumentsFolder, "whitelist.data")));
             // The extensions' listener is up; a plain HTTP request is refused.
             var error = Assert.Throws<WebException>(() => new WebClient().DownloadString(LabelSetup.ExtensionEndpoint));
@@ -458,13 +458,19 @@ namespace DALLELOR.Tests
             helper.GetRemoteWhitelist();
             Assert.Equal(new[] { "old.example", "mine.example" }, UrlExclusionsWhiteList.Load().Select(u => u.Url));
 
-            // Newer: the local sites plus the new cloud ones, each rebuilt as exempt from both.
+            // Newer, later the same day: the new cloud site joins.
+            PutCloudWhitelist("old.example\nsame.example", threeDaysAgo.AddHours(1));
+            helper.GetRemoteWhitelist();
+            Assert.Equal(new[] { "old.example", "mine.example", "same.example" }, UrlExclusionsWhiteList.Load().Select(u => u.Url));
+
+            // Newer: the local sites keep what they hold, and the new cloud ones join as exempt from both.
             PutCloudWhitelist("old.example\nnew.example", DateTime.UtcNow);
             helper.GetRemoteWhitelist();
             var list = UrlExclusionsWhiteList.Load();
-            Assert.Equal(new[] { "old.example", "mine.example", "new.example" }, list.Select(u => u.Url));
-            Assert.All(list, u => Assert.True(u.WhiteListType == 0 && !u.Removed && u.Timestamp > 100));
-            Assert.Equal(new[] { "old.example", "new.example" }, File.ReadAllLines(helper.WhitelistFile));
+            Assert.Equal(new[] { "old.example", "mine.example", "same.example", "new.example" }, list.Select(u => u.Url));
+            Assert.Equal(new[] { 1, 2, 0, 0 }, list.Select(u => u.WhiteListType));
+            Assert.True(list[1].Removed && list[1].Timestamp == 100 && list[3].Timestamp > 100);
+            Assert.Equal(new[] { "old.example", "same.example", "new.example" }, File.ReadAllLines(helper.WhitelistFile));
         }
     }
 }
