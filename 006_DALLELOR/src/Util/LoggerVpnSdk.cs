@@ -56,7 +56,9 @@ namespace Util {
           if (size > 1048576) {
             string filename = Path.GetFileNameWithoutExtension(logFilePath);
             string extension = Path.GetExtension(logFilePath);
-            var dir = Directory.GetFiles(Path.GetDirectoryName(_logFile), (filename + "*"));
+            string folder = Path.GetDirectoryName(_logFile);
+            if (String.IsNullOrEmpty(folder)) folder = ".";
+            var dir = Directory.GetFiles(folder, (filename + "*"));
             int maximumNumber = 0;
             foreach (var item in dir) {
               // The backup number is the digit run before the last dot, or 0 when there is none.
@@ -73,7 +75,7 @@ namespace Util {
               }
             }
             maximumNumber++;
-            var backupFile = Path.GetDirectoryName(_logFile) + "\\" + filename + maximumNumber + extension;
+            var backupFile = folder + "\\" + filename + maximumNumber + extension;
             // Copy, then empty: a failed copy skips the truncation. Any failure here leaves the
             // session appending to the existing file.
             File.Copy(_logFile, backupFile, true);
