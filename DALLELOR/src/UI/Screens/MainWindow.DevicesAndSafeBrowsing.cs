@@ -685,9 +685,8 @@ namespace DALLELOR.UI.Screens {
 		}
 
 		/// <summary>
-		/// 537 is WM_DEVICECHANGE with wParam 7 (DBT_DEVNODES_CHANGED), 274 is WM_SYSCOMMAND, 17
-		/// and 22 are WM_QUERYENDSESSION and WM_ENDSESSION, and 536 is WM_POWERBROADCAST. Every
-		/// message still reaches base.WndProc at the end.
+		/// 537 is WM_DEVICECHANGE with wParam 7 (DBT_DEVNODES_CHANGED) and 274 is WM_SYSCOMMAND.
+		/// Every message still reaches base.WndProc at the end.
 		/// </summary>
 		protected override void WndProc(ref Message m)
 		{
@@ -756,8 +755,8 @@ namespace DALLELOR.UI.Screens {
 
 					break;
 
-				case 17:
-				case 22:
+				case WM_QUERYENDSESSION:
+				case WM_ENDSESSION:
 					Logger.Write("Message: " + m.Msg + " Param: " + m.LParam);
 					// Both end-session messages can arrive, and this flag makes sure only one
 					// shutdown-block worker is queued.
@@ -824,7 +823,7 @@ namespace DALLELOR.UI.Screens {
 
 					break;
 
-				case 536:
+				case WM_POWERBROADCAST:
 					OnPowerBroadcast(m.WParam, m.LParam);
 					break;
 			}
