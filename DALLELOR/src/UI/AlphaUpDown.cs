@@ -49,7 +49,7 @@ namespace DALLELOR.UI
 			// Assumes a 20-pixel arrow column on the right; everything left of it is the text
 			// area.
 			textwidth = Size.Width - 20;
-			textheight = (int)((decimal)Size.Height / (decimal)2);
+			textheight = Size.Height / 2;
 		}
 		#region handlers
 		protected virtual void OnClickButtonUp(EventArgs args)
@@ -87,7 +87,7 @@ namespace DALLELOR.UI
 		{
 			// Recomputed on every click so the control's current size is used after any resize.
 			textwidth = Size.Width - 20;
-			textheight = (int)((decimal)Size.Height / (decimal)2);
+			textheight = Size.Height / 2;
 
 			MouseEventArgs m = e as MouseEventArgs;
 

@@ -55,7 +55,7 @@ namespace DALLELOR.UI
                 _angle = 0;
             }
 
-            Image frame = (Image)RotateImage(_image, new PointF(Image.Width * 0.5f, Image.Height * 0.5f), _angle);
+            Image frame = RotateImage(_image, new PointF(Image.Width * 0.5f, Image.Height * 0.5f), _angle);
             Image = frame;
             _frame?.Dispose();
             _frame = frame;
