@@ -66,7 +66,7 @@ namespace DALLELOR
             else
             {
                 // Minutes to milliseconds: 1440 * 60 * 1000 = 86,400,000 ms.
-                _timer.Interval = _updateInterval <= 0 ? NoTimerInterval : _updateInterval * 60 * 1000;
+                ApplyUpdateInterval();
                 if (_timer.Interval != NoTimerInterval)
                 {
                     _timer.Start();
@@ -108,10 +108,8 @@ namespace DALLELOR
                     _log.Write(@"No update");
                     if (_updateOnStartup)
                     {
-                        _timer.Interval = _updateInterval <= 0 ? NoTimerInterval : _updateInterval * 60 * 1000;
+                        ApplyUpdateInterval();
                         _updateOnStartup = false;
-                        if (_timer.Interval == NoTimerInterval)
-                            _timer.Stop();
                     }
                     return;
                 }
@@ -121,7 +119,7 @@ namespace DALLELOR
                 _timer.Stop();
                 if (_updateOnStartup)
                 {
-                    _timer.Interval = _updateInterval <= 0 ? NoTimerInterval : _updateInterval * 60 * 1000;
+                    ApplyUpdateInterval();
                     _updateOnStartup = false;
                 }
 
@@ -179,9 +177,7 @@ namespace DALLELOR
                     // set and the alert timer stays stopped.
                     if (Helper.ErrorCanUpdateDefs)
                     {
-                        _timer.Interval = _updateInterval <= 0 ? NoTimerInterval : _updateInterval * 60 * 1000; // restore update interval
-                        if (_timer.Interval == NoTimerInterval)
-                            _timer.Stop();
+                        ApplyUpdateInterval(); // restore update interval
                     }
 
                     Helper.ErrorCanUpdateDefs = false;
@@ -202,6 +198,17 @@ namespace DALLELOR
             GC.SuppressFinalize(this);
         }
 
+        /// <summary>
+        /// Sets the main timer to the configured interval in milliseconds, or to NoTimerInterval
+        /// with updates off, which also stops it.
+        /// </summary>
+        private void ApplyUpdateInterval()
+        {
+            _timer.Interval = _updateInterval <= 0 ? NoTimerInterval : _updateInterval * 60 * 1000;
+            if (_timer.Interval == NoTimerInterval)
+                _timer.Stop();
+        }
+
         public void OnChanged()
         {
             _log.Write(@"Settings changed. Reloading DefinitionsUpdateInterval...");
@@ -220,9 +227,7 @@ namespace DALLELOR
             // _updateInterval when it fires.
             if (_updateOnStartup == false)
             { 
-                _timer.Interval = _updateInterval <= 0 ? NoTimerInterval : _updateInterval * 60 * 1000;
-                if (_timer.Interval == NoTimerInterval)
-                    _timer.Stop();
+                ApplyUpdateInterval();
                 // Only a stopped timer is started. Setting Interval on a running timer restarts
                 // its countdown.
                 if (_timer.Enabled == false && _timer.Interval != NoTimerInterval)
