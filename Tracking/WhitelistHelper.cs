@@ -126,7 +126,7 @@ namespace Tracking
                         }
 
                         var existing = new HashSet<string>(list.Select(u => u.Url), StringComparer.OrdinalIgnoreCase);
-                        foreach (var item in listStr.Where(s => !existing.Contains(s)).ToList())
+                        foreach (var item in listStr.Where(s => !existing.Contains(s)))
                         {
                             list.Add(new UrlExt(item.ToLower(), 0, Helper.DateTimeToUnixTimestampLong(DateTime.Now)));
                             Logger.Write("Whitelist: " + item + " " + Helper.DateTimeToUnixTimestampLong(DateTime.Now).ToString(), false);
@@ -154,7 +154,7 @@ namespace Tracking
                     Logger.Write("Remote Whitelist downloaded!", false);
 
                     var existing = new HashSet<string>(list.Select(u => u.Url), StringComparer.OrdinalIgnoreCase);
-                    foreach (var item in listStr.Where(s => !existing.Contains(s)).ToList())
+                    foreach (var item in listStr.Where(s => !existing.Contains(s)))
                     {
                         list.Add(new UrlExt(item.ToLower(), 0, Helper.DateTimeToUnixTimestampLong(DateTime.Now)));
                         Logger.Write("Whitelist: " + item + " " + Helper.DateTimeToUnixTimestampLong(DateTime.Now).ToString(), false);

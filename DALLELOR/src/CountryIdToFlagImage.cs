@@ -151,25 +151,17 @@ namespace DALLELOR
 
         private bool IsFlagInResources(string resName)
         {
-            // Array.Find returns null when no name matches, so the comparison against null gives
-            // the result. Names are compared ignoring case.
-            bool result = this._resourceNames == null ? false : Array.Find
-                                                                (this._resourceNames, x =>
-                                                                 x.Equals(resName ?? "",
-                                                                          StringComparison.InvariantCultureIgnoreCase)) !=
-                                                            null;
-            return result;
+            return this.GetStoredResourceName(resName) != null;
         }
 
         /// <summary>
-        /// Returns the resource name exactly as embedded, matched ignoring case, or the given name
-        /// when none matches.
+        /// Returns the resource name exactly as embedded, matched ignoring case, or null when none
+        /// matches or no names were loaded.
         /// </summary>
         private string GetStoredResourceName(string resName)
         {
-            string match = this._resourceNames == null ? null : Array.Find(this._resourceNames, x =>
+            return this._resourceNames == null ? null : Array.Find(this._resourceNames, x =>
                 x.Equals(resName ?? "", StringComparison.InvariantCultureIgnoreCase));
-            return match ?? resName;
         }
 
         /// <summary>

@@ -68,7 +68,6 @@ namespace DALLELOR
                     formatter.Binder = new SettingsBinder();
                     // Any other root type yields null, which throws below and returns false.
                     members = formatter.Deserialize(s) as Object[,];
-                    s.Close();
                 }
                 // On a field-count mismatch, nothing is applied.
                 if (members.GetLength(0) != fields.Length)

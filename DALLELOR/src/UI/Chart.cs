@@ -27,11 +27,6 @@ namespace DALLELOR.UI
                 _data.Clear();
                 _data.AddRange(value);
 
-                if (_data.Count == 0)
-                {
-                    Invalidate();
-                    return;
-                }
                 Invalidate();
             }
         }

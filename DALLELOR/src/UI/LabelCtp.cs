@@ -210,7 +210,7 @@ namespace DALLELOR.UI
                         }
 
                         // The separator is 4.5pt smaller where the font allows, and centred on the midline.
-                        using (Font fontSeparator = this.Font.Size - 4.5f > 0 ? new Font(this.Font.FontFamily, this.Font.Size - 4.5f, this.Font.Style) : new Font(this.Font.FontFamily, this.Font.Size, this.Font.Style))
+                        using (Font fontSeparator = new Font(this.Font.FontFamily, this.Font.Size - 4.5f > 0 ? this.Font.Size - 4.5f : this.Font.Size, this.Font.Style))
                         {
                             var measuredSeparator = TextRenderer.MeasureText("|", fontSeparator);
                             Rectangle separatorRectangle = new Rectangle(rectangle1.Width - (measuredSeparator.Width / 2), y, measuredSeparator.Width, measuredSeparator.Height);
