@@ -446,6 +446,49 @@ namespace DALLELOR.Tests
             Assert.Empty(_app.UiErrors);
         }
 
+        /// <summary>
+        /// The vault screen's context-menu import, as the "contextmenu" command starts it once the
+        /// prompt is passed: a path skipped before a later one moves is still reported, and a failed
+        /// import shows its error.
+        /// </summary>
+        [Fact]
+        public void TheContextMenuImportReportsEarlierSkippedPathsAndAFailedImport()
+        {
+            var screen = _app.Main.scrFilesManager;
+            var queue = Path.Combine(Helper.DocumentsFolder, "queue.txt");
+            var dir = Path.Combine(Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N"));
+            var regged = LocalSettings.Regged;
+            var status = _app.OnMain(() => screen.Controls.Find("lbAsScanGif", true)[0]);
+            try
+            {
+                LocalSettings.Regged = true;
+                // A folder holding a link to nothing: the link is skipped, the folder stays.
+                Directory.CreateDirectory(Path.Combine(dir, "tree"));
+                using (var ln = Process.Start("ln", $"-s \"{Path.Combine(dir, "missing")}\" \"{Path.Combine(dir, "tree", "broken")}\""))
+                    ln.WaitForExit();
+                var file = Path.Combine(dir, "a.txt");
+                File.WriteAllText(file, "a");
+                File.WriteAllLines(queue, new[] { "a0;" + Path.Combine(dir, "tree"), "a0;" + file });
+                // Written a while ago, so the import does not wait for more lines.
+                File.SetLastWriteTime(queue, DateTime.Now.AddMinutes(-1));
+                _app.Main.BeginInvoke(new Action(screen.StartImportProgress));
+                CloseDialog<MessageDialogClickAble>(DialogResult.OK);
+                Assert.False(File.Exists(file));
+
+                // A line without ';' ends the worker with an error. Mono keeps what a posted
+                // completion throws, so the completion is called here with what the worker gives.
+                var failed = new System.ComponentModel.RunWorkerCompletedEventArgs(null, new IndexOutOfRangeException(), false);
+                _app.OnMain(() => Input.Call(screen, typeof(ScreenFilesManager), "bwImport_RunWorkerCompleted", null, failed));
+                Assert.StartsWith(DALLELOR.Translation.Strings.Scheduler_WarningError, _app.OnMain(() => status.Text));
+            }
+            finally
+            {
+                LocalSettings.Regged = regged;
+                Directory.Delete(dir, true);
+            }
+            Assert.Empty(_app.UiErrors);
+        }
+
         [Fact]
         public void ARestartedStartEndsTheCopyNamedInItsArguments()
         {

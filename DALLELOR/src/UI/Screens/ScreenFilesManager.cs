@@ -1039,7 +1039,8 @@ namespace DALLELOR.UI.Screens
 					foreach (var fileName in dlgAddQuarantine.FileNames)
 					{
 						Main.Quarantine.Add(fileName, importOption, Strings.ScreenFilesManager_bwImport_DoWork_Manual,
-							selectedCategoryIndex, progress, out skip);
+							selectedCategoryIndex, progress, out var skipped);
+						skip.AddRange(skipped);
 					}
 
 					// Clears the last selection so the next Add dialog opens empty.
@@ -1067,12 +1068,14 @@ namespace DALLELOR.UI.Screens
 						// Detect whether its a directory or file
 						if ((attrs & FileAttributes.Directory) == FileAttributes.Directory)
 						{
-							Main.Quarantine.AddFolder(p, selectedCategoryIndex, progress, out skip);
+							Main.Quarantine.AddFolder(p, selectedCategoryIndex, progress, out var skipped);
+							skip.AddRange(skipped);
 						}
 						else
 						{
 							Main.Quarantine.Add(p, ItemType.File, Strings.ScreenFilesManager_bwImport_DoWork_Manual,
-								selectedCategoryIndex, progress, out skip);
+								selectedCategoryIndex, progress, out var skipped);
+							skip.AddRange(skipped);
 						}
 					}
 					
@@ -1138,7 +1141,8 @@ namespace DALLELOR.UI.Screens
 
 			UpdateGui();
 
-			var skipFiles = (List<string>)e.Result;
+			// A failed or cancelled worker has no result to read.
+			var skipFiles = (e.Error == null && !e.Cancelled) ? (List<string>)e.Result : null;
 
 			// Display a info dialog of skipped files
 			if (skipFiles != null && skipFiles.Count > 0)
