@@ -526,6 +526,16 @@ namespace DALLELOR.Tests
                     box.Text += c;
                 Assert.Equal("pw1", box.TextString);
                 Assert.Equal("\u25CF\u25CF\u25CF", box.Text);
+
+                // Typing and pasting at the caret, then deleting there, as the keyboard does.
+                box.Select(1, 0);
+                box.SelectedText = "X";
+                box.Select(box.TextLength, 0);
+                box.SelectedText = "ab";
+                box.Select(2, 1);
+                box.SelectedText = "";
+                Assert.Equal("pX1ab", box.TextString);
+                Assert.Equal(5, box.TextLength);
             }
         }
 

@@ -230,13 +230,18 @@ namespace DALLELOR.UI {
             SelectionStart = selection;
             SelectionLength = 0;
 
-            // A change of exactly one character longer or shorter is taken as typing or deleting
-            // at the end of _text. Any other change, including an equal length, rebuilds _text
-            // from Text as it stands.
+            // Typed or pasted characters end at the caret, and a deletion leaves the caret where
+            // the removed characters were; the masks around them stand for the characters kept.
+            // Other growth by one character is taken as typing at the end of _text. Any other
+            // change, including an equal length, rebuilds _text from Text as it stands.
             if (ShowAsterisks && !_settingMaskedText) {
+                var mask = PasswordChar == '\0' ? '●' : PasswordChar;
+                var start = selection - (Text.Length - _text.Length);
                 if (_text.Length < Text.Length) { //it SHOULD contain more text
 
-                    if (Text.Length == _text.Length + 1) { //whose length is only one more char
+                    if (start >= 0 && Text.Substring(0, start) == Text.Substring(0, start).MaskString(mask)) {
+                        _text.Insert(start, Text.Substring(start, Text.Length - _text.Length));
+                    } else if (Text.Length == _text.Length + 1) { //whose length is only one more char
 
                         _text.Append(Text[Text.Length - 1]);
 
@@ -246,8 +251,8 @@ namespace DALLELOR.UI {
                     }
                 } else { //then the user removed a character
 
-                    if (Text.Length == _text.Length - 1) {
-                        _text.Length = Text.Length; //remove the last character
+                    if (Text.Length < _text.Length && Text == Text.MaskString(mask)) {
+                        _text.Remove(selection, _text.Length - Text.Length); //remove the characters at the caret
                     } else {
 
                         _text = new StringBuilder(Text); //something else changed, so reset the builder to the new text                    
