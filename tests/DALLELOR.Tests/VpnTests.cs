@@ -121,7 +121,12 @@ namespace DALLELOR.Tests
                 Click(germany);
                 Assert.Equal("Germany", TextOf("lbDropText"));
 
+                // Until the library reports it is ready to activate, the click waits and the
+                // window's thread stays free.
+                typeof(VpnStates).GetField("_statusApiReadyToActivate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(pop._vpnStates, false);
                 Click(Find<Control>("btnConnect"));
+                Assert.Equal(Cursors.WaitCursor, _app.OnMain(() => pop.Cursor));
+                pop.SdkApiStatusCallback(Wrapper.VpnApiStatus.VPN_READY_TO_ACTIVATE);
                 Assert.True(StubServerFixture.Until(() => !SwitchOff, 60));
                 Assert.True(StubServerFixture.Until(() => pop.PanelVisible == PopVpn.VisiblePanel.Panel3, 5));
                 Assert.Equal("203.0.113.14", TextOf("lbVirtualIpAddressValue3"));

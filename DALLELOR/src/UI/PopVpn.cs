@@ -13,6 +13,7 @@ using System.Management;
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -1297,10 +1298,10 @@ namespace DALLELOR.UI
         #region Connecting()
 
         /// <summary>
-        /// Runs on the UI thread from the Activate click. Does nothing while either worker is busy
-        /// or while the no-driver error flag is set.
+        /// Runs on the UI thread from the Activate click. Does nothing while either worker is busy,
+        /// while an earlier click waits for the API, or while the no-driver error flag is set.
         /// </summary>
-        private void Connecting(object sender, EventArgs e, VpnCluster result)
+        private async void Connecting(object sender, EventArgs e, VpnCluster result)
         {
 
             // proveri da ne radimo istovremeno
@@ -1309,6 +1310,11 @@ namespace DALLELOR.UI
                 return;
             }
             if (_bgDisconnect != null && _bgDisconnect.IsBusy)
+            {
+                return;
+            }
+            // An earlier click is still waiting for the API below.
+            if (Cursor == Cursors.WaitCursor)
             {
                 return;
             }
@@ -1331,13 +1337,12 @@ namespace DALLELOR.UI
                 Cursor = Cursors.WaitCursor;
             }
 
-            // Polls every 100 ms on the UI thread until the API reports ready or
-            // Helper.TimeoutNotExpiredMiliSeconds gives up at 99999. The form takes no input
-            // meanwhile.
+            // Polls every 100 ms until the API reports ready or Helper.TimeoutNotExpiredMiliSeconds
+            // gives up at 99999. The UI thread is free between polls, so the window keeps painting.
             while (!(readyToActivate = _vpnStates != null && _vpnStates.StatusApiReadyToActivate) 
                 && Helper.TimeoutNotExpiredMiliSeconds(start, 99999))
             {
-                Thread.Sleep(100);
+                await Task.Delay(100);
             }
 
             if (Cursor != DefaultCursor)
