@@ -236,9 +236,9 @@ namespace DALLELOR.UI {
             // change, including an equal length, rebuilds _text from Text as it stands.
             if (ShowAsterisks && !_settingMaskedText) {
                 var mask = PasswordChar == '\0' ? '●' : PasswordChar;
-                var start = selection - (Text.Length - _text.Length);
                 if (_text.Length < Text.Length) { //it SHOULD contain more text
 
+                    var start = selection - (Text.Length - _text.Length);
                     if (start >= 0 && Text.Substring(0, start) == Text.Substring(0, start).MaskString(mask)) {
                         _text.Insert(start, Text.Substring(start, Text.Length - _text.Length));
                     } else if (Text.Length == _text.Length + 1) { //whose length is only one more char
@@ -260,11 +260,7 @@ namespace DALLELOR.UI {
                 }
 
                 _settingMaskedText = true;
-                if (PasswordChar == '\0') {
-                    Text = _text.ToString().MaskString('●');
-                } else {
-                    Text = _text.ToString().MaskString(PasswordChar);
-                }
+                Text = _text.ToString().MaskString(mask);
                 _settingMaskedText = false;
 
                 // Puts the caret after the masked text so the next edit lands at the end.
